@@ -1,0 +1,46 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using System.Text;
+using System.IO;
+namespace ShellExtension
+{
+	public class ShellFormatDrive
+	{
+		public enum SHFormatFlags : uint
+		{
+			SHFMT_ID_DEFAULT = (uint)0xFFFF,
+			SHFMT_OPT_FULL = (uint)0x0001,
+			SHFMT_OPT_SYSONLY = (uint)0x0002,
+			SHFMT_ERROR = (uint)0xFFFFFFFF,
+			SHFMT_CANCEL = (uint)0xFFFFFFFE,
+			SHFMT_NOFORMAT = (uint)0x0FFFFFFD
+		}
+
+		[DllImport("shell32.dll", EntryPoint = "SHFormatDrive")]
+		private static extern uint SHFormatDrive(IntPtr hwnd, uint drive, uint fmtID, uint options);
+
+		public bool FormatDrive(IntPtr hwnd, DriveInfo Disk, ShellFormatDrive.SHFormatFlags flag)
+		{
+			uint driveIndex = 0;
+			uint formatOptions = 0;
+			uint retval;
+
+			byte[] Drivenum = Encoding.ASCII.GetBytes(Disk.Name.ToCharArray());
+			driveIndex = Convert.ToUInt32(Drivenum[0] - Encoding.ASCII.GetBytes("A".ToCharArray())[0]);
+
+			retval = SHFormatDrive(hwnd, driveIndex, (uint)flag, formatOptions);
+
+			if (retval == (uint)ShellFormatDrive.SHFormatFlags.SHFMT_ERROR)
+			{
+				return false;
+			}
+			else
+			{
+				return true;
+			}
+
+		} //FormatDrive
+
+	}//ShellFormatDrive Class
+}
