@@ -37,7 +37,7 @@ namespace ShellExtension
 			public const int FOF_NOCONFIRMATION = 16;   //True auf alles Ja 
 			
 			[StructLayout(LayoutKind.Sequential, 
-			              CharSet = CharSet.Auto, 
+			              CharSet = CharSet.Unicode, 
 			              Pack = 1)]
 			struct SHFILEOPSTRUCT {		                 
 				public IntPtr hwnd;
@@ -136,7 +136,7 @@ namespace ShellExtension
 				                   String.Empty);
 			}
 
-			[DllImport("Shell32.dll", CharSet = CharSet.Auto)]
+			[DllImport("Shell32.dll", CharSet = CharSet.Unicode)]
 			private static extern int SHFileOperation(ref SHFILEOPSTRUCT FileOp); 
 
 			/// <summary>

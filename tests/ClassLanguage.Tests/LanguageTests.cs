@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
 using Class_Language;
 using Xunit;
 
@@ -5,10 +8,63 @@ namespace ClassLanguage.Tests
 {
     public class LanguageTests
     {
-        [Fact]
-        public void ListLangHasFour()
+        private readonly Language lang = new Language();
+
+        [Theory]
+        [InlineData("Deutsch", "Abbrechen", "Fehler in Sprachdatei!")]
+        [InlineData("ÖSTERREICH", "Abbrechen", "Fehler in Sprachdatei!")]
+        [InlineData("english", "Cancel", "Error in language file!")]
+        [InlineData("FrançaiS", "Annuler", "Erreur dans le fichier de langage!")]
+        public void LoadLanguageAnyCaseAndUnknownId(string language, string cancel, string unknownId)
         {
-            Assert.Equal(4, new Language().List_Lang().Length);
+            Assert.Equal(cancel, lang.Load_Language(language, 2));
+            Assert.Equal(unknownId, lang.Load_Language(language, 99999));
+        }
+
+        [Fact]
+        public void UnknownOrMissingLanguageIsNotAvailable()
+        {
+            Assert.Equal("Not available!", lang.Load_Language("Klingon", 2));
+            Assert.Equal("Not available!", lang.Load_Language(null, 2));
+        }
+
+        [Fact]
+        public void ListLangNamesAllLoad()
+        {
+            string[] names = lang.List_Lang();
+            Assert.Equal(new[] { "Deutsch", "English", "Österreich", "Français" }, names);
+            foreach (string name in names)
+                Assert.NotEqual("Not available!", lang.Load_Language(name, 4));
+        }
+
+        // dlg_Wizard uses these texts as tree node keys: they must differ in every language.
+        [Fact]
+        public void WizardTreeKeysDiffer()
+        {
+            foreach (string name in lang.List_Lang())
+            {
+                var keys = new[] { 608, 610, 611, 613, 614 };
+                Assert.Equal(keys.Length, new System.Collections.Generic.HashSet<string>(Array.ConvertAll(keys, k => lang.Load_Language(name, k))).Count);
+            }
+        }
+
+        [Fact]
+        public void ReadlLicenseLoadsFileOrNamesTheMissingOne()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "lic" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "Lizenz-ENG.rtf"), @"{\rtf1\ansi Licence text for tests\par}");
+                using (var box = new RichTextBox())
+                {
+                    lang.ReadlLicense(dir, "English", box);
+                    Assert.Contains("Licence text for tests", box.Text);
+                    lang.ReadlLicense(dir + @"\", "Österreich", box);
+                    Assert.Equal(new[] { "File not found:", "", dir + @"\Lizenz-DE.rtf" }, box.Lines);
+                }
+            }
+            finally { Directory.Delete(dir, true); }
         }
     }
 }

@@ -229,6 +229,7 @@ namespace Wipdisk
             ToolStripButton but = (ToolStripButton)sender;
 
             toolStrip1.Enabled = false;
+            toolStrip1.Capture = false; // Windows frees the mouse of a disabled window, Mono does not: else Pause/Stop get no click
             button2.Enabled = true;
             radioButton1.Enabled = false;
             radioButton2.Enabled = false;

@@ -453,7 +453,7 @@ namespace xExplorer
             {
                 string text1 = this.textBox1.Text;
                 char[] chArray1 = new char[] {';'};
-                return text1.Split(chArray1);
+                return text1.Split(chArray1, StringSplitOptions.RemoveEmptyEntries);
             }
             string[] local1 = new string[num + 1];
             local1[num] = this.textBox1.Text;
@@ -532,7 +532,7 @@ namespace xExplorer
                             item1 = new ListViewItem();
                             item1.Text = info1.Name;
                             item1.ImageKey = str1;
-                            item1.SubItems.Add(infos1.DisplayName(info1.FullName));
+                            item1.SubItems.Add(infos1.TypeName(info1.FullName));
                             item1.SubItems.Add(this.Shredder.Switch_to_fileSize(info1.Length));
                             str3 = this.Shredder.Format_FileAttrib(info1);
                             if (str3.Contains("R"))
@@ -1217,6 +1217,7 @@ namespace xExplorer
                 {
                     File.Move(text4 + text1, text4 + Path.ChangeExtension(text3, text2));
                     this.listView2.Items[e.Item].Text = Path.ChangeExtension(text3, text2);
+                    e.CancelEdit = true;
                 }
             }
             catch (Exception)
@@ -1239,7 +1240,7 @@ namespace xExplorer
             if (ret == DialogResult.OK)
             {
                 ShellOperations operations1 = new ShellOperations();
-                operations1.CopyTo(textArray1, this.Browse1.SelectedPath, 2);
+                operations1.CopyAndMoveTo(textArray1, this.Browse1.SelectedPath, 2, this.Handle);
             }
         }
 
@@ -1256,7 +1257,7 @@ namespace xExplorer
             if (ret == DialogResult.OK)
             {
                 ShellOperations operations1 = new ShellOperations();
-                operations1.MoveTo(textArray1, this.Browse1.SelectedPath, 1);
+                operations1.CopyAndMoveTo(textArray1, this.Browse1.SelectedPath, 1, this.Handle);
                 foreach (ListViewItem item2 in this.listView2.Items)
                 {
                     try
@@ -1288,7 +1289,7 @@ namespace xExplorer
                 num1 = num1 + 1L;
             }
             ShellOperations operations1 = new ShellOperations();
-            operations1.ToRecycler(textArray1, 0x43);
+            operations1.ToRecycler(textArray1, 0x43, this.Handle);
             foreach (ListViewItem item2 in this.listView2.Items)
             {
                 try
@@ -1580,7 +1581,7 @@ namespace xExplorer
         {
             string text1 = treeNode.Text;
             text1 = Path.GetFileName(text1);
-            text1 = text1.Remove(Searchstring.Length);
+            if (text1.Length > Searchstring.Length) text1 = text1.Remove(Searchstring.Length);
             if (text1.ToLower() == Searchstring.ToLower())
             {
                 treeNode.Checked = true;

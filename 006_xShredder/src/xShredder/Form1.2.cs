@@ -9,8 +9,6 @@ using System.Diagnostics;
 using ShellExtension;
 using Fileutils.Security;
 using Class_Language;
-using Microsoft.WindowsAPICodePack.Shell;
-using Fileutils.Files;
 
 
 namespace xShredder
@@ -735,7 +733,7 @@ namespace xShredder
             string CurDir = lblleft1.Text;
             string selname = "";
 
-            if (!lblleft1.Text.EndsWith("\\")) { CurDir = CurDir + "\\"; }
+            if (!lblleft1.Text.EndsWith(Path.DirectorySeparatorChar.ToString())) { CurDir = CurDir + "\\"; }
 
 
             selname = lv.Text;
@@ -794,7 +792,7 @@ namespace xShredder
             string CurDir = lblRight1.Text;
             string selname = "";
 
-            if (!lblRight1.Text.EndsWith("\\")) { CurDir = CurDir + "\\"; }
+            if (!lblRight1.Text.EndsWith(Path.DirectorySeparatorChar.ToString())) { CurDir = CurDir + "\\"; }
 
 
             selname = lv.Text;

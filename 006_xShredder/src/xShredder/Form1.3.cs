@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Microsoft.Win32;
-using utils;
 using ShellExtension;
 using System.Diagnostics.CodeAnalysis;
 
@@ -56,7 +55,7 @@ namespace xShredder
             }
             long AllSizeFolder = 0L;
             string myPath = this.lblleft1.Text;
-            if (!myPath.EndsWith("\\"))
+            if (!myPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 myPath += "\\";
             }
@@ -115,7 +114,7 @@ namespace xShredder
             }
             long AllSizeFolder = 0L;
             string myPath = this.lblRight1.Text;
-            if (!myPath.EndsWith("\\"))
+            if (!myPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 myPath += "\\";
             }
@@ -135,7 +134,7 @@ namespace xShredder
         private void FileWatchLinks1_Renamed(object sender, System.IO.RenamedEventArgs e)
         {
             string MyPath = this.lblleft1.Text;
-            if (!MyPath.EndsWith("\\"))
+            if (!MyPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 MyPath += "\\";
             }
@@ -173,7 +172,7 @@ namespace xShredder
         private void FileWatchRechts1_Renamed(object sender, System.IO.RenamedEventArgs e)
         {
             string MyPath = this.lblRight1.Text;
-            if (!MyPath.EndsWith("\\"))
+            if (!MyPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 MyPath += "\\";
             }
@@ -211,7 +210,7 @@ namespace xShredder
         private void FileWatchLinks1_Deleted(object sender, System.IO.FileSystemEventArgs e)
         {
             string MyPath = this.lblleft1.Text;
-            if (!MyPath.EndsWith("\\"))
+            if (!MyPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 MyPath += "\\";
             }
@@ -246,7 +245,7 @@ namespace xShredder
         private void FileWatchRechts1_Deleted(object sender, System.IO.FileSystemEventArgs e)
         {
             string MyPath = this.lblRight1.Text;
-            if (!MyPath.EndsWith("\\"))
+            if (!MyPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 MyPath += "\\";
             }
@@ -300,7 +299,7 @@ namespace xShredder
         private void btnCopyLeft1_Click(object sender, System.EventArgs e)
         {
             string Sourcepath = this.lblleft1.Text;
-            if (!Sourcepath.EndsWith("\\"))
+            if (!Sourcepath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 Sourcepath += "\\";
             }
@@ -311,7 +310,7 @@ namespace xShredder
         private void btnCopyRight1_Click(object sender, System.EventArgs e)
         {
             string Sourcepath = this.lblRight1.Text;
-            if (!Sourcepath.EndsWith("\\"))
+            if (!Sourcepath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 Sourcepath += "\\";
             }
@@ -322,7 +321,7 @@ namespace xShredder
         private void btnCut1_Click(object sender, System.EventArgs e)
         {
             string Sourcepath = this.lblleft1.Text;
-            if (!Sourcepath.EndsWith("\\"))
+            if (!Sourcepath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 Sourcepath += "\\";
             }
@@ -333,7 +332,7 @@ namespace xShredder
         private void btnCut2_Click(object sender, System.EventArgs e)
         {
             string Sourcepath = this.lblRight1.Text;
-            if (!Sourcepath.EndsWith("\\"))
+            if (!Sourcepath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 Sourcepath += "\\";
             }
@@ -375,7 +374,7 @@ namespace xShredder
         private void mnuTrash1_Click(object sender, System.EventArgs e)
         {
             string Sourcepath = this.lblleft1.Text;
-            if (!Sourcepath.EndsWith("\\"))
+            if (!Sourcepath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 Sourcepath += "\\";
             }
@@ -385,7 +384,7 @@ namespace xShredder
         private void mnuTrash2_Click(object sender, System.EventArgs e)
         {
             string Sourcepath = this.lblRight1.Text;
-            if (!Sourcepath.EndsWith("\\"))
+            if (!Sourcepath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 Sourcepath += "\\";
             }
@@ -395,7 +394,7 @@ namespace xShredder
         private void mnuDel1_Click(object sender, System.EventArgs e)
         {
             string Sourcepath = this.lblleft1.Text;
-            if (!Sourcepath.EndsWith("\\"))
+            if (!Sourcepath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 Sourcepath += "\\";
             }
@@ -405,7 +404,7 @@ namespace xShredder
         private void mnuDel2_Click(object sender, System.EventArgs e)
         {
             string Sourcepath = this.lblRight1.Text;
-            if (!Sourcepath.EndsWith("\\"))
+            if (!Sourcepath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 Sourcepath += "\\";
             }
@@ -542,7 +541,7 @@ namespace xShredder
         private void InsertFilesInToTrash(System.Windows.Forms.ListView lv, string sourcePath, dlgTrash Trash)
         {
             ShellExtension.SystemImagelist.GetFileInfos ImageInfos = new ShellExtension.SystemImagelist.GetFileInfos();
-            if (!sourcePath.EndsWith("\\"))
+            if (!sourcePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 sourcePath += "\\";
             }

@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
-
-using xShredder.UserControls;
-
 
 namespace xShredder
 {

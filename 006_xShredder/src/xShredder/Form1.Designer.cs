@@ -10,7 +10,7 @@ namespace xShredder
 		private void AllFolder1_Click(object sender, EventArgs e)
 		{
 			string text = this.lblleft1.Text;
-			if (!text.EndsWith("\\"))
+			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
 				text += "\\";
 			}
@@ -31,7 +31,7 @@ namespace xShredder
 		private void AllFolder2_Click(object sender, EventArgs e)
 		{
 			string text = this.lblRight1.Text;
-			if (!text.EndsWith("\\"))
+			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
 				text += "\\";
 			}
@@ -52,7 +52,7 @@ namespace xShredder
 		private void AllFiles1_Click(object sender, EventArgs e)
 		{
 			string text = this.lblleft1.Text;
-			if (!text.EndsWith("\\"))
+			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
 				text += "\\";
 			}
@@ -73,7 +73,7 @@ namespace xShredder
 		private void AllFiles2_Click(object sender, EventArgs e)
 		{
 			string text = this.lblRight1.Text;
-			if (!text.EndsWith("\\"))
+			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
 				text += "\\";
 			}
@@ -126,7 +126,7 @@ namespace xShredder
 		private void FeExtLinks1_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string text = this.lblleft1.Text;
-			if (!text.EndsWith("\\"))
+			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
 				text += "\\";
 			}
@@ -152,7 +152,7 @@ namespace xShredder
 		private void FExtRechts1_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string text = this.lblRight1.Text;
-			if (!text.EndsWith("\\"))
+			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
 				text += "\\";
 			}
@@ -254,7 +254,7 @@ namespace xShredder
 			this.Zip.FileName = Destfile;
 			this.Zip.BaseDir = BaseDir;
 			string text = BaseDir;
-			if (!text.EndsWith("\\"))
+			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
 				text += "\\";
 			}
@@ -490,7 +490,7 @@ namespace xShredder
 			{
 				this.RemoveControls();
 				text = this.lblleft1.Text;
-				if (!text.EndsWith("\\"))
+				if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
 				{
 					text += "\\";
 				}
@@ -543,7 +543,7 @@ namespace xShredder
 			{
 				this.RemoveControls();
 				text = this.lblRight1.Text;
-				if (!text.EndsWith("\\"))
+				if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
 				{
 					text += "\\";
 				}

@@ -8,17 +8,72 @@ using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Microsoft.WindowsAPICodePack.Shell;
-using Shell32;
 using ShellExtension.SystemImagelist;
-using WindowsHotkey_New;
 
 namespace xShredder
 {
     public partial class Form1 : Form
     {
+        Class_Language.Language Lng = new Class_Language.Language();
+        Fileutils.Security.Shredder fShrdder = new Fileutils.Security.Shredder();
+        string Sprache = "English";
+        string WorkDir = "";
+        string Version = "4.0.0.0";
+        Color SelColor = Color.LightYellow;
+        Color NonSelCoor = Color.White;
+        bool isLeft = true;
+        bool isZipCancel = false;
+        bool PropertyisFormLeft = true;
+        bool lvLinksContainFolder = false;
+        bool lvLinksContainFile = false;
+        bool lvRechtsContainFolder = false;
+        bool lvRechtsContainFile = false;
+        private LvSouce GetSource = LvSouce.ssLeft;
 
+        public Form1()
+        {
+            ListViewPaintFilter.Install();
+            InitializeComponent();
 
+            // per-user settings folder beside the program, as in Wipdisk
+            WorkDir = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
+            if (WorkDir.Length > 3)
+            {
+                WorkDir = WorkDir + "\\";
+            }
+            WorkDir = WorkDir + Environment.UserName + "\\";
+            Directory.CreateDirectory(WorkDir);
+
+            Sprache = SetSprache();
+            ReadIni(WorkDir + "xExplorer.ini");
+            ReadVersionsLog();
+            SetLanguage(Sprache);
+            ReadHome();
+            ReadProgramme();
+            ReadWorkspace();
+            ReadSystemDir();
+            ReadIE();
+
+            cbLang1.Items.AddRange(Lng.List_Lang());
+            cbLang1.SelectedIndexChanged -= cbLang1_SelectedIndexChanged;
+            cbLang1.SelectedItem = Sprache;
+            cbLang1.SelectedIndexChanged += cbLang1_SelectedIndexChanged;
+        }
+
+        private void ReadDrives()
+        {
+            ToolDrv1.Items.Clear();
+            GetFileInfos Info = new GetFileInfos();
+            foreach (DriveInfo drive in DriveInfo.GetDrives())
+            {
+                ToolStripButton button1 = new ToolStripButton();
+                button1.Name = drive.Name;
+                button1.Text = Info.DisplayName(drive.Name);
+                button1.Image = ShellImage(drive.Name);
+                button1.Click += new EventHandler(Drive_Click);
+                ToolDrv1.Items.Add(button1);
+            }
+        }
 
         private void Drive_Click(object sender, EventArgs e)
         {
@@ -56,7 +111,7 @@ namespace xShredder
                     if (dlgSelect.radioButton1.Checked)
                     {
                         isLeft = true;
-                        lblleft1.Text = pr.Name;
+                        lblleft1.Text = pr.FullName;
                         ReadasThreadLinks();
                         lvLinks1.Focus();
                         return;
@@ -66,7 +121,7 @@ namespace xShredder
                     if (dlgSelect.radioButton2.Checked)
                     {
                         isLeft = false;
-                        lblRight1.Text = pr.Name;
+                        lblRight1.Text = pr.FullName;
                         ReadasThreadRight();
                         lvRechts1.Focus();
                         return;
@@ -160,7 +215,7 @@ namespace xShredder
             }
             lv.BeginUpdate();
 
-            if (!(SourceDir.EndsWith(@"\")))
+            if (!(SourceDir.EndsWith(Path.DirectorySeparatorChar.ToString())))
             {
                 SourceDir = SourceDir + "\\";
             }

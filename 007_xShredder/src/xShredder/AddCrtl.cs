@@ -1,6 +1,6 @@
 /*
  * Lets a user browse the folders of ready local drives and of well-known special folders in a
- * details list, and push chosen entries into the deletion list owned by a separate dlgNew form.
+ * details list, and push chosen entries into the deletion list owned by a separate dlgTrash form.
  * The host has to assign NewForm before the control loads, and set Sprache and ExpertenModus
  * before calling SetLanguage. SetLanguage localizes the captions and is also the only method that
  * fills the drive and special-folder dropdowns. Each dropdown item keeps its path in Name and
@@ -57,7 +57,7 @@ namespace xShredder
         /// Form holding the deletion list. AddCrtl_Load and addBtn1_Click write into its listView1
         /// and lblFileCount1, so it must be assigned before the control loads.
         /// </summary>
-        public dlgNew NewForm;
+        public dlgTrash NewForm;
 
         public AddCrtl(){
             InitializeComponent();
@@ -1083,11 +1083,10 @@ namespace xShredder
                     lvi.EnsureVisible();
 
                 }
-                return;
             }
 
             // Expert mode adds every selected row without a dialog.
-            foreach (ListViewItem li in listView1.SelectedItems)
+            else foreach (ListViewItem li in listView1.SelectedItems)
             {
                 string sEntry = sPath + li.Text;
 

@@ -1,8 +1,6 @@
 #region Using Directives
 using System;
 using System.Windows.Forms;
-using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using ShellExtension;
 using Microsoft.Win32;
 using System.IO;

@@ -121,7 +121,7 @@ namespace xShredder
                     // progressBar1, which stays hidden.
                     fShredder.ShredFile(fileDesc, Shredder.ShredMethod.FAST_METHOD,
                          this.progressBar1, Shredder.File_Block.GREAT_FILE,
-                         Shredder.Is_Disk_shredder.NO, 3, this.DeleteNTFStreams);
+                         Shredder.Is_Disk_shredder.No, 3, this.DeleteNTFStreams);
 
 
 

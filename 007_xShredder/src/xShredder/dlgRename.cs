@@ -5,6 +5,9 @@
  * original name. On confirm, by click or Enter, the name is joined to the original folder and
  * given the .shd extension. An unchanged name closes without OK, and a name already on disk is
  * refused.
+ * Second use (xExplorer's Rename, the four-argument constructor): renames the selected items of a
+ * pane one by one. Each item shows its old name; OK renames it in its folder (an existing name is
+ * refused with text 155) and "Next file" skips it; the dialog closes after the last one.
  */
 using System;
 using System.ComponentModel;
@@ -19,6 +22,11 @@ namespace xShredder
         private IContainer components;
         public TextBox textBox1;
         private Button button1;
+        private Button button2;
+        private Label label1;
+        private Label label2;
+        private Label label3;
+        private PictureBox pictureBox1;
 
         private String Sprache = "English";
         private Class_Language.Language Lng = new Class_Language.Language();
@@ -33,6 +41,102 @@ namespace xShredder
         /// OK.
         /// </summary>
         public string NewFilename = "";
+
+        /// <summary>Items still to rename (xExplorer mode), their list, folder and icons; null in erase-job mode.</summary>
+        private ListViewItem[] RenameItems;
+        private int RenameIndex;
+        private ListView RenameLv;
+        private string RenameFolder = "";
+        private ImageList RenameImages;
+
+        public dlgRename(string sSprache, ListView lv, string sFolder, ImageList images)
+        {
+            this.InitializeComponent();
+            this.Sprache = sSprache;
+            this.RenameLv = lv;
+            this.RenameFolder = sFolder.EndsWith("\\") ? sFolder : sFolder + "\\";
+            this.RenameImages = images;
+            this.RenameItems = new ListViewItem[lv.SelectedItems.Count];
+            lv.SelectedItems.CopyTo(this.RenameItems, 0);
+
+            this.Text = Lng.Load_Language(sSprache, 150);
+            this.button1.Text = Lng.Load_Language(sSprache, 4);
+            this.button2.Text = Lng.Load_Language(sSprache, 153);
+            this.label3.Text = Lng.Load_Language(sSprache, 154);
+            this.label2.Text = Lng.Load_Language(sSprache, 152);
+            this.label1.Visible = this.label2.Visible = this.label3.Visible = true;
+            this.button2.Visible = this.pictureBox1.Visible = true;
+            this.textBox1.Location = new Point(130, 64);
+            this.textBox1.Size = new Size(390, 27);
+            this.button1.Location = new Point(220, 100);
+            this.ClientSize = new Size(532, 152);
+            this.ShowItem(0);
+        }
+
+        /// <summary>Shows item i (old name, icon, new-name box), or closes after the last one.</summary>
+        private void ShowItem(int i)
+        {
+            this.RenameIndex = i;
+            if (i >= this.RenameItems.Length)
+            {
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+                return;
+            }
+            ListViewItem item = this.RenameItems[i];
+            this.forFilename = this.RenameFolder + item.Text;
+            this.label1.Text = Lng.Load_Language(this.Sprache, 151) + ":  " + item.Text + "   [" + (i + 1) + "/" + this.RenameItems.Length + "]";
+            this.pictureBox1.Image = (this.RenameImages != null && item.ImageKey.Length > 0) ? this.RenameImages.Images[item.ImageKey] : null;
+            this.textBox1.Text = item.Text;
+            this.textBox1.Select(0, Path.GetFileNameWithoutExtension(item.Text).Length);
+            this.textBox1.Focus();
+        }
+
+        /// <summary>Renames the shown item to the name in the box, then shows the next one.</summary>
+        private void RenameItem()
+        {
+            ListViewItem item = this.RenameItems[this.RenameIndex];
+            string sOld = this.RenameFolder + item.Text;
+            string sNew = this.RenameFolder + this.textBox1.Text;
+            if (sNew == sOld)
+            {
+                this.ShowItem(this.RenameIndex + 1);
+                return;
+            }
+            // A change of letter case only is allowed (same file on Windows).
+            if ((File.Exists(sNew) || Directory.Exists(sNew)) && sNew.ToLower() != sOld.ToLower())
+            {
+                MessageBox.Show(this, Lng.Load_Language(this.Sprache, 155), "xExplorer", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.textBox1.Text = item.Text;
+                this.textBox1.SelectAll();
+                this.textBox1.Focus();
+                return;
+            }
+            try
+            {
+                if (Directory.Exists(sOld))
+                {
+                    Directory.Move(sOld, sNew);
+                }
+                else
+                {
+                    File.Move(sOld, sNew);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, "xExplorer", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            item.Text = this.textBox1.Text;
+            item.Name = sNew;
+            this.ShowItem(this.RenameIndex + 1);
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            this.ShowItem(this.RenameIndex + 1);
+        }
 
         public dlgRename(string sSprache, string sforFilename)
         {
@@ -108,7 +212,7 @@ namespace xShredder
                 MessageBox.Show(this,Lng.Load_Language(this.Sprache,47),"xShredder",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 // Setting Text raises TextChanged again. The original name is a bare file name
                 // without these characters, so the reset passes.
-                this.textBox1.Text = Path.GetFileNameWithoutExtension(this.forFilename);
+                this.textBox1.Text = this.RenameItems != null ? this.RenameItems[this.RenameIndex].Text : Path.GetFileNameWithoutExtension(this.forFilename);
                 this.textBox1.SelectAll();
                 this.textBox1.Focus();
 
@@ -121,6 +225,12 @@ namespace xShredder
 
         private void button1_Click(object sender, EventArgs e)
         {
+                if (this.RenameItems != null)
+                {
+                    this.RenameItem();
+                    return;
+                }
+
                 // For C:\data\x.shd this gives C:\data, and a backslash is added. A root such as
                 // C:\ already ends with one.
                 String sPath = Path.GetDirectoryName(this.forFilename);
@@ -192,6 +302,11 @@ namespace xShredder
             ComponentResourceManager resources = new ComponentResourceManager(typeof(dlgRename));
             this.textBox1 = new TextBox();
             this.button1 = new Button();
+            this.button2 = new Button();
+            this.label1 = new Label();
+            this.label2 = new Label();
+            this.label3 = new Label();
+            this.pictureBox1 = new PictureBox();
             this.SuspendLayout();
             // 
             // textBox1
@@ -219,6 +334,47 @@ namespace xShredder
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new EventHandler(this.button1_Click);
             // 
+            // button2 (xExplorer mode: next file)
+            // 
+            this.button2.Cursor = Cursors.Hand;
+            this.button2.Location = new Point(376, 100);
+            this.button2.Name = "button2";
+            this.button2.Size = new Size(144, 44);
+            this.button2.TabIndex = 4;
+            this.button2.UseVisualStyleBackColor = true;
+            this.button2.Visible = false;
+            this.button2.Click += new EventHandler(this.button2_Click);
+            // 
+            // label3 (xExplorer mode: question)
+            // 
+            this.label3.Location = new Point(56, 8);
+            this.label3.Name = "label3";
+            this.label3.Size = new Size(464, 20);
+            this.label3.Visible = false;
+            // 
+            // label1 (xExplorer mode: old name)
+            // 
+            this.label1.AutoEllipsis = true;
+            this.label1.Location = new Point(56, 32);
+            this.label1.Name = "label1";
+            this.label1.Size = new Size(464, 22);
+            this.label1.Visible = false;
+            // 
+            // label2 (xExplorer mode: new name)
+            // 
+            this.label2.Location = new Point(12, 68);
+            this.label2.Name = "label2";
+            this.label2.Size = new Size(116, 22);
+            this.label2.Visible = false;
+            // 
+            // pictureBox1 (xExplorer mode: icon of the item)
+            // 
+            this.pictureBox1.Location = new Point(12, 8);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new Size(40, 48);
+            this.pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
+            this.pictureBox1.Visible = false;
+            // 
             // dlgRename
             // 
             this.AutoScaleDimensions = new SizeF(8F, 16F);
@@ -227,6 +383,11 @@ namespace xShredder
             this.ClientSize = new Size(532, 60);
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.button1);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.pictureBox1);
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;

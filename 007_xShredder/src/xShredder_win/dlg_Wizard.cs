@@ -1,5 +1,6 @@
 using Fileutils.Security;
 using ShellExtension;
+using SystemImagelist = ShellExtension.SystemImagelist;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -599,6 +600,16 @@ namespace xShredder_win
                 File_Block = Fileutils.Security.Shredder.File_Block.Auto;
             }
 
+        }
+        private void cbCombo1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cbMethode = (short)CBMethode1.SelectedIndex;
+        }
+        // Appends a file that could not be shredded now, and the method meant for it, to the list of
+        // files to destroy after a reboot: two lines per file, its path and the method name.
+        private void MakeRebootFiles(string file, string listFile, Fileutils.Security.Shredder.ShredMethod method)
+        {
+            File.AppendAllText(listFile, file + Environment.NewLine + method.ToString() + Environment.NewLine);
         }
 
 

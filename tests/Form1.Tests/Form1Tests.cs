@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using xShredder;
+using Xunit;
+
+namespace Form1Tests
+{
+    // Drives the two-pane window through its own handlers, in a shown Form1 (Xvfb).
+    public class Form1Tests : IDisposable
+    {
+        readonly string root = Path.Combine(Path.GetTempPath(), "form1_" + Guid.NewGuid().ToString("N"));
+        readonly string left, right;
+        Form1 form = new Form1();
+
+        public Form1Tests()
+        {
+            left = Path.Combine(root, "left");
+            right = Path.Combine(root, "right");
+            Directory.CreateDirectory(Path.Combine(left, "sub"));
+            Directory.CreateDirectory(right);
+            File.WriteAllText(Path.Combine(left, "a.txt"), "hello");
+            File.WriteAllText(Path.Combine(right, "b.log"), "x");
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            Directory.Delete(root, true);
+        }
+
+        static T Get<T>(Form1 f, string field) => (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        static void Set(Form1 f, string field, object value) => typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, value);
+
+        static object Call(Form1 f, string method, params object[] args) => typeof(Form1).GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
+
+        static string[] Names(ListView lv) => lv.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray();
+
+        // Starts the form on the two folders: Form1_Shown loads both panes.
+        void Start()
+        {
+            Get<ToolStripStatusLabel>(form, "lblleft1").Text = left;
+            Get<ToolStripStatusLabel>(form, "lblRight1").Text = right;
+            form.Show();
+            Application.DoEvents();
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                System.Threading.Thread.Sleep(50);
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
+        public void StartListsBothFoldersInTheirPanes()
+        {
+            Start();
+            Assert.Equal(new[] { "a.txt", "sub" }, Names(Get<ListView>(form, "lvLinks1")));
+            Assert.Equal(new[] { "b.log" }, Names(Get<ListView>(form, "lvRechts1")));
+            Assert.Equal("1 Object(s)", Get<ToolStripStatusLabel>(form, "lblFile2").Text);
+            Assert.Equal(Get<ListView>(form, "lvLinks1").BackColor, Get<System.Drawing.Color>(form, "SelColor"));
+        }
+
+        [Fact]
+        public void CopyButtonCopiesTheSelectionToTheRightPaneAndItIsListed()
+        {
+            Start();
+            ListView lv = Get<ListView>(form, "lvLinks1");
+            foreach (ListViewItem item in lv.Items)
+            {
+                item.Selected = item.Text == "a.txt";
+            }
+            Call(form, "btnCopyLeft1_Click", null, EventArgs.Empty);
+            ListView target = Get<ListView>(form, "lvRechts1");
+            WaitFor(() => target.Items.Count == 2);
+            Assert.Equal("hello", File.ReadAllText(Path.Combine(right, "a.txt")));
+            Assert.True(File.Exists(Path.Combine(left, "a.txt")));
+            Assert.Equal(new[] { "a.txt", "b.log" }, Names(target));
+        }
+
+        [Fact]
+        public void EnteringAFolderFromTheFileSystemRootOpensIt()
+        {
+            Start();
+            ToolStripStatusLabel lbl = Get<ToolStripStatusLabel>(form, "lblleft1");
+            lbl.Text = Path.GetPathRoot(root);
+            Call(form, "ReadasThreadLinks");
+            string first = Path.GetFileName(root.Substring(Path.GetPathRoot(root).Length).Split(Path.DirectorySeparatorChar)[0]);
+            Call(form, "ExecLinks", Get<ListView>(form, "lvLinks1").Items.Cast<ListViewItem>().First(i => i.Text == first));
+            Assert.True(Directory.Exists(lbl.Text));
+            Assert.Equal(Path.Combine(Path.GetPathRoot(root), first), lbl.Text);
+        }
+
+        [Fact]
+        public void ExitSavesTheIniAndTheNextStartRestoresViewSizeAndFolders()
+        {
+            Start();
+            string work = root + Path.DirectorySeparatorChar;
+            Set(form, "WorkDir", work);
+            Call(form, "Icon3_Click", null, EventArgs.Empty);
+            form.Width = 700;
+            form.Height = 500;
+            form.Close();
+            Assert.True(File.Exists(work + "xExplorer.ini"));
+
+            Form1 next = new Form1();
+            try
+            {
+                Call(next, "ReadIni", work + "xExplorer.ini");
+                Assert.True(Get<ToolStripMenuItem>(next, "Icon3").Checked);
+                Assert.False(Get<ToolStripMenuItem>(next, "Icon1").Checked);
+                Assert.Equal(View.Details, Get<ListView>(next, "lvLinks1").View);
+                Assert.Equal(new System.Drawing.Size(700, 500), next.Size);
+                Assert.Equal(FormStartPosition.Manual, next.StartPosition);
+                Assert.Equal(left, Get<ToolStripStatusLabel>(next, "lblleft1").Text);
+                Assert.Equal(right, Get<ToolStripStatusLabel>(next, "lblRight1").Text);
+            }
+            finally
+            {
+                next.Dispose();
+            }
+        }
+    }
+}

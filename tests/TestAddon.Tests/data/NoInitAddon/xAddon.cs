@@ -1,0 +1,6 @@
+namespace xShredderAddon
+{
+    public class xAddon
+    {
+    }
+}
