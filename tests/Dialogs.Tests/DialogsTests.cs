@@ -21,13 +21,7 @@ public class DialogsTests : IDisposable
     private Exception pending;
     private readonly List<string> messages = new List<string>();
     private readonly Timer boxCloser = new Timer { Interval = 50 };
-
-    static DialogsTests()
-    {
-        // Mono's ListView can throw while painting grouped items; without a handler the window is disposed.
-        Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
-        Application.ThreadException += (s, e) => Console.WriteLine("ThreadException: " + e.Exception.Message);
-    }
+    private readonly List<Form> dialogs = new List<Form>();
 
     public DialogsTests()
     {
@@ -52,6 +46,7 @@ public class DialogsTests : IDisposable
     public void Dispose()
     {
         boxCloser.Stop();
+        dialogs.ForEach(d => d.Dispose());     // Form1 does not dispose them; Mono's finalizer would
         if (form != null) form.Dispose();
         try { Directory.Delete(root, true); } catch (Exception) { }
     }
@@ -73,17 +68,13 @@ public class DialogsTests : IDisposable
 
     private ListView Lv(bool isLeft) { return (ListView)Get(form, isLeft ? "lvLinks1" : "lvRechts1"); }
 
-    /// <summary>Form1 shown with both panes loaded, the left one active.</summary>
+    /// <summary>Form1 shown on the two folders.</summary>
     private void OpenForm1()
     {
         form = new Form1();
-        form.Show();
         ((ToolStripItem)Get(form, "lblleft1")).Text = left;
         ((ToolStripItem)Get(form, "lblRight1")).Text = right;
-        form.ReadasThreadLinks();
-        form.ReadasThreadRight();
-        Lv(true).BackColor = (Color)Get(form, "SelColor");
-        Lv(false).BackColor = (Color)Get(form, "NonSelCoor");
+        form.Show();                             // Form1_Shown loads both panes, the left one active
         Application.DoEvents();
     }
 
@@ -106,10 +97,21 @@ public class DialogsTests : IDisposable
             T d = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
             if (d == null) return;
             t.Stop();
+            dialogs.Add(d);
             try { act(d); } catch (Exception ex) { pending = ex; }
             if (!d.IsDisposed && d.Visible) d.Close();
         };
         t.Start();
+    }
+
+    /// <summary>Lets the panes' FileSystemWatchers deliver their events until done holds (at most 5 s).</summary>
+    private static void WaitFor(Func<bool> done)
+    {
+        for (int i = 0; i < 100 && !done(); i++)
+        {
+            System.Threading.Thread.Sleep(50);
+            Application.DoEvents();
+        }
     }
 
     private void Rethrow() { if (pending != null) throw new Exception("in dialog", pending); }
@@ -168,7 +170,9 @@ public class DialogsTests : IDisposable
         Rethrow();
         Assert.Single(messages);
         Assert.Equal(new[] { "taken.txt", "y1.txt", "y2.txt" }, Directory.GetFiles(right).Select(Path.GetFileName).OrderBy(n => n).ToArray());
-        Assert.Equal(new[] { "taken.txt", "y1.txt", "y2.txt" }, Items(false).OrderBy(n => n).ToArray());
+        string[] expected = { "taken.txt", "y1.txt", "y2.txt" };
+        WaitFor(() => Items(false).OrderBy(n => n).SequenceEqual(expected));
+        Assert.Equal(expected, Items(false).OrderBy(n => n).ToArray());
     }
 
     [Fact]

@@ -59,19 +59,23 @@ namespace FindFilesTests
             string[] hits = { Make("a.txt"), Make("b.log"), Make("sub/d.txt"), Make("sub/deep/e.log") };
             Make("c.tmp");
             Make("sub/f.dat");
-            Assert.Equal(hits.OrderBy(p => p), Search("*.txt;*.log"));
+            Assert.Equal(hits.OrderBy(p => p), Search("*.txt;*.log;"));
             Assert.Equal(4, Get<TreeView>("treeView1").Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count));
         }
 
         [Fact]
-        public void SizeFilterListsOnlyLargerFiles()
+        public void SizeFilterListsOnlyLargerFilesAndLeavesFilesInUseUnchecked()
         {
             string[] big = { Make("big.txt", 5000), Make("sub/big2.txt", 3000) };
             Make("small.txt", 10);
             Make("sub/small2.txt", 1024);
             Get<ComboBox>("cbFsize1").SelectedIndex = 1;
             Get<NumericUpDown>("numericUpDown1").Value = 1024;
-            Assert.Equal(big.OrderBy(p => p), Search("*.txt"));
+            Get<CheckBox>("checkBox3").Checked = true;
+            using (new FileStream(big[1], FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                Assert.Equal(big.OrderBy(p => p), Search("*.txt"));
+            TreeNode[] nodes = Get<TreeView>("treeView1").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).ToArray();
+            Assert.Equal(new[] { "big.txt True", "big2.txt False" }, nodes.Select(n => n.Name.Substring(n.Name.LastIndexOf(Path.DirectorySeparatorChar) + 1) + " " + n.Checked).OrderBy(t => t));
         }
 
         [Fact]

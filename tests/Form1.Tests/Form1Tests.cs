@@ -98,6 +98,18 @@ namespace Form1Tests
         }
 
         [Fact]
+        public void DriveBarIsRebuiltWhenTheDriveCountChanges()
+        {
+            Start();
+            ToolStrip bar = Get<ToolStrip>(form, "ToolDrv1");
+            DriveInfo[] drives = DriveInfo.GetDrives();
+            Assert.Equal(drives.Select(d => d.Name), bar.Items.Cast<ToolStripItem>().Select(i => i.Name));
+            bar.Items.RemoveAt(0);
+            WaitFor(() => bar.Items.Count == drives.Length);
+            Assert.Equal(drives.Select(d => d.Name), bar.Items.Cast<ToolStripItem>().Select(i => i.Name));
+        }
+
+        [Fact]
         public void ExitSavesTheIniAndTheNextStartRestoresViewSizeAndFolders()
         {
             Start();

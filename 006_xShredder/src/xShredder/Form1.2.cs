@@ -723,6 +723,7 @@ namespace xShredder
             }
 
             this.lvLinks1.BackColor = SelColor;
+            this.lvRechts1.BackColor = NonSelCoor;
 
             lvLinks1.Focus();
            

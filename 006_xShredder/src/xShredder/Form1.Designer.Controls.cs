@@ -456,6 +456,7 @@ namespace xShredder
         // toolStrip1
         // 
         this.toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+        this.toolStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
         this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnHome1,
             this.Programme1,
@@ -677,6 +678,7 @@ namespace xShredder
         // toolStrip3
         // 
         this.toolStrip3.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+        this.toolStrip3.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
         this.toolStrip3.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.UpLeft1,
             this.btnopenLinks1,
@@ -795,13 +797,14 @@ namespace xShredder
         // 
         // pnlThumb1
         // 
+        this.pnlThumb1.Controls.Add(this.button2);
         this.pnlThumb1.Controls.Add(this.pictureBox2);
         this.pnlThumb1.Controls.Add(this.pnlFiles1);
         this.pnlThumb1.Controls.Add(this.label6);
-        this.pnlThumb1.Controls.Add(this.button2);
         this.pnlThumb1.Controls.Add(this.pictureBox1);
         this.pnlThumb1.Dock = System.Windows.Forms.DockStyle.Fill;
         this.pnlThumb1.Name = "pnlThumb1";
+        this.pnlThumb1.Size = new System.Drawing.Size(400, 457);
         this.pnlThumb1.TabIndex = 3;
         this.pnlThumb1.Visible = false;
         // 
@@ -973,6 +976,7 @@ namespace xShredder
         // toolStrip2
         // 
         this.toolStrip2.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+        this.toolStrip2.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
         this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.UpRight1,
             this.btnOpenRechts1,

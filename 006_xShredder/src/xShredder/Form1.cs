@@ -69,6 +69,7 @@ namespace xShredder
                 ToolStripButton button1 = new ToolStripButton();
                 button1.Name = drive.Name;
                 button1.Text = Info.DisplayName(drive.Name);
+                button1.ImageScaling = ToolStripItemImageScaling.None;
                 button1.Image = ShellImage(drive.Name);
                 button1.Click += new EventHandler(Drive_Click);
                 ToolDrv1.Items.Add(button1);

@@ -102,7 +102,7 @@ namespace xShredder
             this.MinimizeBox = false;
             this.Name = "dlgSelect";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "xExplorer";
             this.ResumeLayout(false);
         }

@@ -275,6 +275,11 @@ namespace xShredder
             this.Close();
         }
 
+        private void dlgTrash_Shown(object sender, EventArgs e)
+        {
+            this.UpdateCount();
+        }
+
         private void dlgTrash_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.Stop();
@@ -491,6 +496,7 @@ namespace xShredder
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "dlgTrash";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dlgTrash_FormClosing);
+            this.Shown += new System.EventHandler(this.dlgTrash_Shown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.panel1.ResumeLayout(false);

@@ -68,7 +68,8 @@ namespace xShredder
             this.button2.Visible = this.pictureBox1.Visible = true;
             this.textBox1.Location = new Point(130, 64);
             this.textBox1.Size = new Size(390, 27);
-            this.button1.Location = new Point(220, 100);
+            this.button1.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            this.button1.Location = new Point(376, 100);
             this.ClientSize = new Size(532, 152);
             this.ShowItem(0);
         }
@@ -128,8 +129,7 @@ namespace xShredder
                 MessageBox.Show(this, ex.Message, "xExplorer", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            item.Text = this.textBox1.Text;
-            item.Name = sNew;
+            // The pane's FileSystemWatcher brings the list item up to date.
             this.ShowItem(this.RenameIndex + 1);
         }
 
@@ -337,7 +337,7 @@ namespace xShredder
             // button2 (xExplorer mode: next file)
             // 
             this.button2.Cursor = Cursors.Hand;
-            this.button2.Location = new Point(376, 100);
+            this.button2.Location = new Point(220, 100);
             this.button2.Name = "button2";
             this.button2.Size = new Size(144, 44);
             this.button2.TabIndex = 4;
