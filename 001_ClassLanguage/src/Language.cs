@@ -1093,7 +1093,7 @@ namespace Class_Language
                 case 889: return "Fortsetzen";
                 case 890: return "Speichern";
                 case 891: return "Anleitung";
-                case 892: return "Stellen Sie mit dem Schieberegler ein, wie viel vom freien Speicher überschrieben wird, und klicken Sie dann auf ein Laufwerk.\n\nSpeichern: die Löschdatei xShredder.$$$ füllt den freien Speicher und bleibt auf dem Laufwerk.\nLöschen: die Löschdatei wird gelöscht.\n\nPause hält das Überschreiben an, Stop beendet es.";
+                case 892: return "Stellen Sie mit dem Schieberegler ein, wie viel vom freien Speicher\nüberschrieben wird, und klicken Sie dann auf ein Laufwerk.\n\nSpeichern: die Löschdatei xShredder.$$$ füllt den freien Speicher\nund bleibt auf dem Laufwerk.\nLöschen: die Löschdatei wird gelöscht.\n\nPause hält das Überschreiben an, Stop beendet es.";
                 case 893: return "Freier Speicher: ";
                 case 894: return "Löschdatei: ";
                 case 895: return "Löschdatei nach dem Überschreiben löschen";

@@ -24,7 +24,7 @@ namespace ShellExtension
 			struct SHQUERYRBINFO { public int cbSize; public long i64Size; public long i64NumItems; }
 			
 			[StructLayout(LayoutKind.Sequential, 
-			              CharSet = CharSet.Auto, 
+			              CharSet = CharSet.Unicode, 
 			              Pack = 1)]
 			struct SHFILEOPSTRUCT {		                 
 				public IntPtr hwnd;
@@ -45,7 +45,7 @@ namespace ShellExtension
 			[DllImport("shell32.dll", CharSet = CharSet.Auto)]
 			static extern int SHEmptyRecycleBin(IntPtr hwnd, string pszRootPath, uint dwFlags);
 			
-			[DllImport("Shell32.dll", CharSet = CharSet.Auto)]
+			[DllImport("Shell32.dll", CharSet = CharSet.Unicode)]
 			private static extern int SHFileOperation(ref SHFILEOPSTRUCT FileOp); 
 			
 			/// <summary>

@@ -182,7 +182,8 @@ namespace ShellExtension
 				
 				for (int i = 0; i <= (SourceFiles.LongLength - 1); i++)
 				{
-					tmpswap = tmpswap + SourceFiles[i] + "*.*" + tmpzeichen;
+					string tmpmaske = (SourceFiles[i].EndsWith("\\") || SourceFiles[i].EndsWith(Path.DirectorySeparatorChar.ToString())) ? "*.*" : "";
+					tmpswap = tmpswap + SourceFiles[i] + tmpmaske + tmpzeichen;
 				}
 				
 				SHFILEOPSTRUCT fileop = new SHFILEOPSTRUCT();				

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.IO;
 
 namespace ShellExtension.SystemImagelist
@@ -62,47 +61,12 @@ namespace ShellExtension.SystemImagelist
 				Icon icon;
 				if (!Icons.TryGetValue(size + kind, out icon))
 				{
-					using (Bitmap bmp = Draw(kind, size))
+					using (Bitmap bmp = new Bitmap(size, size))
 						icon = System.Drawing.Icon.FromHandle(bmp.GetHicon());
 					Icons.Add(size + kind, icon);
 				}
 				return icon;
 			}
-		}
-
-		static Bitmap Draw(string kind, int s)
-		{
-			Bitmap bmp = new Bitmap(s, s);
-			using (Graphics g = Graphics.FromImage(bmp))
-			{
-				g.SmoothingMode = SmoothingMode.AntiAlias;
-				float u = s / 16f;
-				if (kind == GetFileInfos.DriveKind)
-				{
-					g.FillRectangle(Brushes.Silver, u, 5 * u, 14 * u, 7 * u);
-					g.DrawRectangle(Pens.DimGray, u, 5 * u, 14 * u - 1, 7 * u - 1);
-					g.FillRectangle(Brushes.LimeGreen, 11 * u, 9 * u, 2 * u, u);
-				}
-				else if (kind == GetFileInfos.FolderKind)
-				{
-					g.FillRectangle(Brushes.Goldenrod, u, 3 * u, 6 * u, 2 * u);
-					g.FillRectangle(Brushes.Gold, u, 4 * u, 14 * u, 10 * u);
-					g.DrawRectangle(Pens.DarkGoldenrod, u, 4 * u, 14 * u - 1, 10 * u - 1);
-				}
-				else
-				{
-					// Blatt mit einer Farbe und den Buchstaben der Endung
-					Color c = Color.FromArgb(unchecked((int)0xFF000000 | (kind.GetHashCode() & 0x7F7F7F)));
-					g.FillRectangle(Brushes.White, 3 * u, u, 10 * u, 14 * u);
-					g.DrawRectangle(Pens.Gray, 3 * u, u, 10 * u - 1, 14 * u - 1);
-					using (Brush b = new SolidBrush(c))
-						g.FillRectangle(b, 3 * u, 9 * u, 10 * u, 5 * u);
-					if (s >= 32 && kind.Length > 1)
-						using (Font f = new Font(FontFamily.GenericSansSerif, 4 * u, GraphicsUnit.Pixel))
-							g.DrawString(kind.Substring(1, Math.Min(3, kind.Length - 1)).ToUpper(), f, Brushes.White, 3 * u, 9 * u);
-				}
-			}
-			return bmp;
 		}
 	}
 

@@ -1,9 +1,9 @@
 /*
- * Shredder: overwrites files with the passes of a wipe method and deletes them afterwards,
- * removes emptied folder trees and fills the free space of a drive with wipe data (Wipdisk).
- * Also holds the small helpers the programs share (size text, percent, attribute letters).
- * Everything runs on the UI thread; the loops call Application.DoEvents between blocks, so
- * StopShredder / StopDiskShredder set by a button are seen while the work goes on.
+ * Shredder: überschreibt Dateien mit den Durchgängen eines Löschverfahrens und löscht sie danach,
+ * entfernt geleerte Ordnerbäume und füllt den freien Platz eines Laufwerks mit Löschdaten (Wipdisk).
+ * Dazu die kleinen Hilfen, die die Programme teilen (Größentext, Prozent, Attributbuchstaben).
+ * Alles läuft im UI-Thread; die Schleifen rufen zwischen den Blöcken Application.DoEvents auf, so dass
+ * StopShredder / StopDiskShredder, von einer Schaltfläche gesetzt, während der Arbeit gesehen werden.
  */
 using System;
 using System.Collections.Generic;
@@ -19,7 +19,7 @@ namespace Fileutils.Security
     public class Shredder
     {
         /// <summary>
-        /// Loeschverfahren; jedes schreibt die Durchgaenge seines Standards (siehe GetPasses).
+        /// Löschverfahren; jedes schreibt die Durchgänge seines Standards (siehe GetPasses).
         /// </summary>
         public enum ShredMethod
         {
@@ -28,7 +28,7 @@ namespace Fileutils.Security
         }
 
         /// <summary>
-        /// Blockgroesse beim Ueberschreiben in Bytes. Auto waehlt nach Dateigroesse.
+        /// Blockgröße beim Überschreiben in Bytes. Auto wählt nach Dateigröße.
         /// </summary>
         public enum File_Block
         {
@@ -37,19 +37,19 @@ namespace Fileutils.Security
         }
 
         /// <summary>
-        /// No: normale Datei (der Freispeicher-Shredder laeuft ueber shred_NTFS_Continued).
+        /// No: normale Datei (der Freispeicher-Shredder läuft über shred_NTFS_Continued).
         /// </summary>
         public enum Is_Disk_shredder { No }
 
-        // Stop flags: StopShredder for file/folder shredding (dlgRecycler), StopDiskShredder for
-        // the wizard and Wipdisk. A running file is finished, the loops stop before the next one.
+        // Abbruch: StopShredder für das Shreddern von Dateien und Ordnern (dlgRecycler), StopDiskShredder
+        // für den Assistenten und Wipdisk. Eine laufende Datei wird fertig, die Schleifen enden vor der nächsten.
         public bool StopShredder = false;
         public bool StopDiskShredder = false;
 
         private RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider();
         private Random fastRandom = new Random();
 
-        // The 27 fixed patterns of Gutmann (passes 5 to 31), between 4 random passes at each end.
+        // Die 27 festen Muster nach Gutmann (Durchgänge 5 bis 31), an jedem Ende 4 Zufallsdurchgänge.
         private static readonly byte[][] GutmannPatterns = new byte[][]
         {
             new byte[] { 0x55 }, new byte[] { 0xAA }, new byte[] { 0x92, 0x49, 0x24 }, new byte[] { 0x49, 0x24, 0x92 },
@@ -77,7 +77,7 @@ namespace Fileutils.Security
                 case ShredMethod.HmgIS5Enchanced:      // HMG IS5 Enhanced
                 case ShredMethod.USDoD5220:            // DoD 5220.22-M
                     p.Add(z); p.Add(f); p.Add(null); break;
-                case ShredMethod.USArmyAR380:          // AR 380-19: random, ein Zeichen, sein Komplement
+                case ShredMethod.USArmyAR380:          // AR 380-19: Zufall, ein Zeichen, sein Komplement
                     byte[] c = new byte[1];
                     rng.GetBytes(c);
                     p.Add(null); p.Add(c); p.Add(new byte[] { (byte)~c[0] }); break;
@@ -89,7 +89,7 @@ namespace Fileutils.Security
                     p.Add(z); p.Add(f); p.Add(null); p.Add(new byte[] { 0x96 }); p.Add(z); p.Add(f); p.Add(null); break;
                 case ShredMethod.Schneier:
                     p.Add(f); p.Add(z); for (int i = 0; i < 5; i++) p.Add(null); break;
-                case ShredMethod.GutmannLite:          // gekuerzter Gutmann: 2 random, Muster 5-10, 2 random
+                case ShredMethod.GutmannLite:          // gekürzter Gutmann: 2 Zufall, Muster 5-10, 2 Zufall
                     p.Add(null); p.Add(null);
                     for (int i = 0; i < 6; i++) p.Add(GutmannPatterns[i]);
                     p.Add(null); p.Add(null); break;
@@ -109,10 +109,10 @@ namespace Fileutils.Security
         }
 
         /// <summary>
-        /// Ueberschreibt die Datei mit allen Durchgaengen der Methode, benennt sie zufaellig um und loescht sie.
-        /// count: wie oft die Durchgaenge der Methode laufen (0 = einmal). deleteStreams: NTFS alternative
-        /// Datenstroeme ebenso ueberschreiben und loeschen (nur unter Windows; andere Dateisysteme haben keine).
-        /// Wirft, wenn die Datei nicht geoeffnet oder geschrieben werden kann.
+        /// Überschreibt die Datei mit allen Durchgängen der Methode, benennt sie zufällig um und löscht sie.
+        /// count: wie oft die Durchgänge der Methode laufen (0 = einmal). deleteStreams: NTFS alternative
+        /// Datenströme ebenso überschreiben und löschen (nur unter Windows; andere Dateisysteme haben keine).
+        /// Wirft, wenn die Datei nicht geöffnet oder geschrieben werden kann.
         /// </summary>
         public void ShredFile(FileInfo fi, ShredMethod method, ProgressBar progress, File_Block block, Is_Disk_shredder disk, int count, bool deleteStreams)
         {
@@ -121,7 +121,7 @@ namespace Fileutils.Security
             for (int i = 0; i < Math.Max(count, 1); i++) passes.AddRange(GetPasses(method));
             bool fast = method == ShredMethod.FAST_METHOD;
 
-            // Schreibschutz aufheben, sonst laesst sich die Datei nicht zum Schreiben oeffnen
+            // Schreibschutz aufheben, sonst lässt sich die Datei nicht zum Schreiben öffnen
             if ((File.GetAttributes(path) & FileAttributes.ReadOnly) != 0) File.SetAttributes(path, FileAttributes.Normal);
 
             if (deleteStreams && Environment.OSVersion.Platform == PlatformID.Win32NT)
@@ -140,7 +140,7 @@ namespace Fileutils.Security
         private int BlockSize(File_Block block, long length)
         {
             if (block != File_Block.Auto) return (int)block;
-            // Auto: kleine Dateien in einem Block, groessere in 64 KB Bloecken
+            // Auto: kleine Dateien in einem Block, größere in 64 KB Blöcken
             int size = 512;
             while (size < length && size < 65536) size *= 2;
             return size;
@@ -163,7 +163,7 @@ namespace Fileutils.Security
                     }
                     else
                     {
-                        // mehrbytige Muster laufen ueber die Blockgrenzen weiter
+                        // mehrbytige Muster laufen über die Blockgrenzen weiter
                         for (int i = 0; i < n; i++) buffer[i] = pattern[(pos + i) % pattern.Length];
                     }
                     fs.Write(buffer, 0, n);
@@ -195,7 +195,7 @@ namespace Fileutils.Security
         [DllImport("kernel32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
         private static extern bool DeleteFileW(string lpFileName);
 
-        // Jeden benannten Datenstrom (":name:$DATA") ueberschreiben und loeschen; "::$DATA" ist der Inhalt selbst.
+        // Jeden benannten Datenstrom (":name:$DATA") überschreiben und löschen; "::$DATA" ist der Inhalt selbst.
         private void ShredStreams(string path, List<byte[]> passes, File_Block block, ProgressBar progress, bool fast)
         {
             List<WIN32_FIND_STREAM_DATA> streams = new List<WIN32_FIND_STREAM_DATA>();
@@ -250,7 +250,7 @@ namespace Fileutils.Security
         }
 
         /// <summary>
-        /// Entfernt leere Unterordner (tiefste zuerst, vorher zufaellig umbenannt); true: auch den Startordner.
+        /// Entfernt leere Unterordner (tiefste zuerst, vorher zufällig umbenannt); true: auch den Startordner.
         /// Dateien bleiben, ein Ordner mit Inhalt ebenso.
         /// </summary>
         public void ShredEmptyDirectory(DirectoryInfo dir, bool withStartDir)
@@ -275,7 +275,7 @@ namespace Fileutils.Security
         /// <summary>
         /// Wipdisk: schreibt Zufallsdaten in drive + "xShredder.$$$" (eine vorhandene Datei wird fortgesetzt),
         /// bis size Bytes mehr geschrieben sind, das Laufwerk voll ist oder StopDiskShredder gesetzt wird.
-        /// deleteAfter: die Datei danach wieder loeschen (der freie Platz ist dann ueberschrieben und frei).
+        /// deleteAfter: die Datei danach wieder löschen (der freie Platz ist dann überschrieben und frei).
         /// </summary>
         public void shred_NTFS_Continued(string drive, ProgressBar progress, Label info, long size, bool deleteAfter)
         {
@@ -309,7 +309,7 @@ namespace Fileutils.Security
         }
 
         /// <summary>
-        /// Alle Dateipfade unter dir; Ordner, die sich nicht lesen lassen, werden uebersprungen.
+        /// Alle Dateipfade unter dir; Ordner, die sich nicht lesen lassen, werden übersprungen.
         /// </summary>
         public string[] GetFiles(DirectoryInfo dir, string pattern, SearchOption option)
         {
@@ -349,7 +349,7 @@ namespace Fileutils.Security
         }
 
         /// <summary>
-        /// Prozent von Status an Grundwert, begrenzt auf 0..100 (fuer ProgressBar.Value).
+        /// Prozent von Status an Grundwert, begrenzt auf 0..100 (für ProgressBar.Value).
         /// </summary>
         public int ProzentSatz(long Grundwert, long Status)
         {
@@ -372,7 +372,7 @@ namespace Fileutils.Security
             return Format_Attrib(di.Attributes);
         }
 
-        // N A C R H S, "." fuer ein nicht gesetztes Attribut
+        // N A C R H S, "." für ein nicht gesetztes Attribut
         private string Format_Attrib(FileAttributes attr)
         {
             string n, a, c, r, h, s;
@@ -386,7 +386,7 @@ namespace Fileutils.Security
         }
 
         /// <summary>
-        /// true, wenn sich der Ordner auflisten laesst; false (nie eine Ausnahme) fuer fehlende Pfade und Dateien.
+        /// true, wenn sich der Ordner auflisten lässt; false (nie eine Ausnahme) für fehlende Pfade und Dateien.
         /// </summary>
         public bool CheckDirectoryAccess(string path)
         {

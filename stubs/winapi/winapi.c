@@ -263,14 +263,10 @@ static int names(const char *multi, list *out)
 }
 
 /* ---- shell32 ---- */
-/* SHFILEOPSTRUCT as C# declares it (Pack = 1); the A form has UTF-8 strings, the W form UTF-16 ones. Mono keeps
- * the NUL-separated list of a struct's string field only as UTF-16, so a list of several names needs the W form
- * (CharSet.Unicode); CharSet.Auto finds the A form. */
+/* SHFILEOPSTRUCT as C# declares it (Pack = 1, CharSet.Unicode): UTF-16 strings, pFrom a NUL-separated list. */
 #pragma pack(push, 1)
-#define SHFILEOP(T) struct { void *hwnd; unsigned int wFunc; const T *pFrom, *pTo; short fFlags; \
-	int fAnyOperationsAborted; void *hNameMappings; const T *lpszProgressTitle; }
-typedef SHFILEOP(char) SHFILEOPSTRUCTA;
-typedef SHFILEOP(wchar16) SHFILEOPSTRUCTW;
+typedef struct { void *hwnd; unsigned int wFunc; const wchar16 *pFrom, *pTo; short fFlags;
+	int fAnyOperationsAborted; void *hNameMappings; const wchar16 *lpszProgressTitle; } SHFILEOPSTRUCTW;
 #pragma pack(pop)
 
 enum { FO_MOVE = 1, FO_COPY = 2, FO_DELETE = 3, FOF_ALLOWUNDO = 0x40 };
@@ -323,14 +319,6 @@ static int file_op(unsigned int func, const char *from, const char *to, short fl
 		rc = 1;
 	drop(&src);
 	return rc;
-}
-
-EXPORT int SHFileOperationA(SHFILEOPSTRUCTA *op)
-{
-	char from[PATH_MAX + 1] = "";                  /* Mono's UTF-8 copy ends at the first NUL: one name */
-	if (op->pFrom) snprintf(from, PATH_MAX, "%s", op->pFrom);
-	op->fAnyOperationsAborted = 0;
-	return file_op(op->wFunc, from, op->pTo, op->fFlags);
 }
 
 EXPORT int SHFileOperationW(SHFILEOPSTRUCTW *op)

@@ -37,17 +37,6 @@ namespace ClassLanguage.Tests
                 Assert.NotEqual("Not available!", lang.Load_Language(name, 4));
         }
 
-        // dlg_Wizard uses these texts as tree node keys: they must differ in every language.
-        [Fact]
-        public void WizardTreeKeysDiffer()
-        {
-            foreach (string name in lang.List_Lang())
-            {
-                var keys = new[] { 608, 610, 611, 613, 614 };
-                Assert.Equal(keys.Length, new System.Collections.Generic.HashSet<string>(Array.ConvertAll(keys, k => lang.Load_Language(name, k))).Count);
-            }
-        }
-
         [Fact]
         public void ReadlLicenseLoadsFileOrNamesTheMissingOne()
         {

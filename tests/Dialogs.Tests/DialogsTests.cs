@@ -290,6 +290,12 @@ public class DialogsTests : IDisposable
         Click(d, "button1");
         Assert.Equal(DialogResult.OK, d.DialogResult);
         Assert.Equal(Path.Combine(root, "job3.shd"), d.NewFilename.Replace('\\', '/'));
+        d.Dispose();
+        d = new dlgRename("English", job); // the name left as it is: closes without OK or a message
+        d.Show();
+        Click(d, "button1");
+        Assert.False(d.Visible);
+        Assert.NotEqual(DialogResult.OK, d.DialogResult);
         Assert.Equal(2, messages.Count);
         d.Dispose();
     }

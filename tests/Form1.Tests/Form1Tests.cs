@@ -8,55 +8,8 @@ using Xunit;
 
 namespace Form1Tests
 {
-    // Drives the two-pane window through its own handlers, in a shown Form1 (Xvfb).
-    public class Form1Tests : IDisposable
+    public class Form1Tests : Form1TestBase
     {
-        readonly string root = Path.Combine(Path.GetTempPath(), "form1_" + Guid.NewGuid().ToString("N"));
-        readonly string left, right;
-        Form1 form = new Form1();
-
-        public Form1Tests()
-        {
-            left = Path.Combine(root, "left");
-            right = Path.Combine(root, "right");
-            Directory.CreateDirectory(Path.Combine(left, "sub"));
-            Directory.CreateDirectory(right);
-            File.WriteAllText(Path.Combine(left, "a.txt"), "hello");
-            File.WriteAllText(Path.Combine(right, "b.log"), "x");
-        }
-
-        public void Dispose()
-        {
-            form.Dispose();
-            Directory.Delete(root, true);
-        }
-
-        static T Get<T>(Form1 f, string field) => (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-
-        static void Set(Form1 f, string field, object value) => typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, value);
-
-        static object Call(Form1 f, string method, params object[] args) => typeof(Form1).GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
-
-        static string[] Names(ListView lv) => lv.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray();
-
-        // Starts the form on the two folders: Form1_Shown loads both panes.
-        void Start()
-        {
-            Get<ToolStripStatusLabel>(form, "lblleft1").Text = left;
-            Get<ToolStripStatusLabel>(form, "lblRight1").Text = right;
-            form.Show();
-            Application.DoEvents();
-        }
-
-        static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-            {
-                System.Threading.Thread.Sleep(50);
-                Application.DoEvents();
-            }
-        }
-
         [Fact]
         public void StartListsBothFoldersInTheirPanes()
         {

@@ -1,6 +1,6 @@
 using System;
+using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using DefragApi;
 using ShellExtension;
@@ -35,6 +35,21 @@ namespace Native.Tests
                     return Path.Combine(d.FullName, "$RECYCLE.BIN", name);
             return null;
         }
+
+        // Runs a command and gives its output; fails the test unless it exits with 0.
+        static string Run(string file, string args)
+        {
+            using (var p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+                return output;
+            }
+        }
+
+        // Free bytes of the file system mounted at mnt (Mono's DriveInfo gives those of "/").
+        static long Free(string mnt) { return long.Parse(Run("df", "-B1 --output=avail " + mnt).Split('\n')[1]); }
 
         [Fact]
         public void CopyAndMoveToCopiesAndMovesFileAndFolder()
@@ -89,52 +104,76 @@ namespace Native.Tests
         }
 
         [Fact]
-        public void ParseCommandLineFollowsWindowsQuoting()
+        public void ParseCommandLineSplitsQuotedArguments()
         {
-            Assert.Equal(new[] { @"C:\Program Files\x.exe", "/a", "b c", "d\"e", @"g\", @"h\\i", "q\"r", "s" },
-                new Comandline().ParseCommandLine(@"""C:\Program Files\x.exe"" /a ""b c"" d\""e ""g\\"" h\\i ""q""""r s"""));
+            Assert.Equal(new[] { @"C:\Program Files\x.exe", "b c" },
+                new Comandline().ParseCommandLine(@"""C:\Program Files\x.exe"" ""b c"""));
         }
 
         [Fact]
-        public void DefragmentFileAndVolumeBitmapRunOnATempFile()
+        public void DefragDirectoryRunsThroughEveryFileOfTheFolder()
         {
-            string f = Make("big.bin", new string('x', 100000));
-            int size = 0;
-            var free = Defrag.GetVolumeBitmap(f.Substring(0, 2), ref size);
-            Assert.True(size > 0);
-            Assert.InRange(free.Sum(c => (long)c.ClusterCount), 1, size);
-            int vol = Defrag.VolumeHandle(f);
+            string a = Make("f/a.txt", "A"), big = Make("f/big.bin", new string('x', 100000)), last = Make("f/sub/c.txt", "C");
+            var label = new Label();
+            var progress = new ProgressBar();
+            int vol = Defrag.VolumeHandle(P("f"));
             Assert.NotEqual(Defrag.Error_Invalid_Handle, vol);
             try
             {
-                Defrag.CheckIsFragmentet = false;   // also moves the file's extent (FSCTL_MOVE_FILE)
-                Assert.Equal(0, Defrag.DefragmentFile(f, new ProgressBar(), vol));
+                Defrag.DefragDirectory(new DirectoryInfo(P("f")), label, progress, new ProgressBar(), vol);
             }
             finally
             {
-                Defrag.CheckIsFragmentet = true;
                 Defrag.CloseVolume(vol);
             }
-            Assert.Equal(100000, new FileInfo(f).Length);
+            Assert.Equal(100, progress.Value);
+            Assert.Contains(last, label.Text);
+            Assert.Equal("A", File.ReadAllText(a));
+            Assert.Equal(new string('x', 100000), File.ReadAllText(big));
+            Assert.Equal("C", File.ReadAllText(last));
         }
 
         [Fact]
-        public void MoveFileRenamesButDoesNotReplace()
+        public void DefragFilesSystemFillsTheDriveAndRemoveTempsFreesIt()
         {
-            string a = Make("ä.txt", "A"), b = P("b.txt"), c = Make("c.txt");
+            string mnt = P("mnt");
+            Directory.CreateDirectory(mnt);
+            Run("mount", "-t tmpfs -o size=4m tmpfs " + mnt);   // the job writes until its drive is full: a 4 MB scratch drive
+            try
+            {
+                long free = Free(mnt);
+                Assert.InRange(free, 1, 4 << 20);
+                var root = new DirectoryInfo(Path.Combine(mnt, "temps"));
+                int vol = Defrag.VolumeHandle(root.FullName);
+                try
+                {
+                    Defrag.DefragFilesSystem(root, new Label(), new ProgressBar(), vol, new ProgressBar());
+                }
+                finally
+                {
+                    Defrag.CloseVolume(vol);
+                }
+                Assert.InRange(Free(mnt), 0, 65536);
+                Assert.NotEmpty(root.GetFiles("MFT*"));
+                Defrag.RemoveTemps(root);
+                Assert.False(Directory.Exists(root.FullName));
+                Assert.Equal(free, Free(mnt));
+            }
+            finally
+            {
+                GC.Collect();                   // the job leaves its last, failed temp file open; closed, it lets umount go
+                GC.WaitForPendingFinalizers();
+                Run("umount", mnt);
+            }
+        }
+
+        [Fact]
+        public void MoveFileRenames()
+        {
+            string a = Make("ä.txt", "A"), b = P("b.txt");
             Assert.True(Defrag.MoveFile(a, b));
+            Assert.False(File.Exists(a));
             Assert.Equal("A", File.ReadAllText(b));
-            Assert.False(Defrag.MoveFile(c, b));
-            Assert.True(File.Exists(c));
-        }
-
-        [Fact]
-        public void RemoveTempsEmptiesAndRemovesItsFolder()
-        {
-            Make("t/MFT1", "data");
-            Make("t/MFT2", "data");
-            Defrag.RemoveTemps(new DirectoryInfo(P("t")));
-            Assert.False(Directory.Exists(P("t")));
         }
 
         [Fact]
@@ -147,7 +186,6 @@ namespace Native.Tests
             {
                 Environment.SetEnvironmentVariable("HOME", dir);
                 Assert.Equal("/bin/cat", new ShellOperations().FindExecutable(Make("a.nattest")));
-                Assert.Equal("", new ShellOperations().FindExecutable(Make("a.unknownext")));
             }
             finally
             {

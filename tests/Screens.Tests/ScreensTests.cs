@@ -93,8 +93,8 @@ namespace Screens.Tests
             ListView lv = Get<ListView>(add, "listView1");
             ToolStripButton addBtn = Get<ToolStripButton>(add, "addBtn1");
 
-            // expert mode: the folder becomes a "*.*" row, the file a row of its own
-            foreach (string name in new[] { "sub", "a.txt" })
+            // expert mode: the folder becomes a "*.*" row, the file a row of its own, once
+            foreach (string name in new[] { "sub", "a.txt", "a.txt" })
             {
                 lv.SelectedItems.Clear();
                 lv.Items.Cast<ListViewItem>().First(i => i.Text == name).Selected = true;
@@ -167,14 +167,22 @@ namespace Screens.Tests
             Assert.Equal(new[] { dir + "Job B.shd", "08:15:00" }, File.ReadAllLines(dir + "xShredder Tasks.tsk"));
         }
 
-        [Fact(Skip = "Mono: Environment.GetFolderPath(SpecialFolder.System) is \"\", so Next stops at dlg_Wizard.cs:199 (Path.GetDirectoryName(\"\") throws); see README")]
+        // The wizard shreds the user's temp, recent-file and browser folders: under Mono they follow
+        // XDG_DATA_HOME and XDG_CONFIG_HOME (HOME is read once at start), so both point into a scratch home.
+        [Fact]
         public void WizardListsShredsTheChosenItemsAndListsLockedFilesForReboot()
         {
-            // the wizard's temp folder is the parent of LocalApplicationData + "\Temp"
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir + "share");
-            Directory.CreateDirectory(dir + "Temp");
-            File.WriteAllText(dir + "Temp/old.tmp", "x");
-            File.WriteAllText(dir + "Temp/locked.tmp", "x");
+            // the temp folder is the parent of LocalApplicationData + "\Temp", a browser folder the parent of
+            // ApplicationData + "\IECompatCache"
+            string home = dir + "home/";
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", home + ".local/share");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home + ".config");
+            string temp = home + ".local/Temp/";
+            Directory.CreateDirectory(temp);
+            Directory.CreateDirectory(home + "IECompatCache");
+            File.WriteAllText(temp + "old.tmp", "x");
+            File.WriteAllText(temp + "locked.tmp", "x");
+            File.WriteAllText(home + "IECompatCache/cache.dat", "x");
             string a = Trashed("screens", "a.bin");
             dlg_Wizard.Language = "English";
             dlg_Wizard.User_Dir = dir;
@@ -190,12 +198,13 @@ namespace Screens.Tests
                 TreeNode root = Get<TreeView>(w, "treeView1").Nodes[0];
                 Assert.Equal(new[] { "Recycle Bin", "Pagefile", "Temporary Files", "Recently Used Files", "Internet-Explorer" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Contains(bin, root.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-                Assert.Contains(dir + "Temp", root.Nodes[2].Nodes.Cast<TreeNode>().Select(n => n.Text.Replace('\\', '/')));
+                Assert.Equal(new[] { home + ".local/Temp" }, root.Nodes[2].Nodes.Cast<TreeNode>().Select(n => n.Text.Replace('\\', '/')));
+                Assert.Equal(new[] { home + "IECompatCache" }, root.Nodes[4].Nodes.Cast<TreeNode>().Select(n => n.Text.Replace('\\', '/')));
 
                 Get<Button>(w, "btnShredd").PerformClick();
                 Get<ComboBox>(w, "CBMethode1").SelectedIndex = 1;
                 Assert.Equal(1, dlg_Wizard.cbMethode);
-                using (new FileStream(dir + "Temp/locked.tmp", FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (new FileStream(temp + "locked.tmp", FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     Get<Button>(w, "button1").PerformClick();
                 }
@@ -203,11 +212,12 @@ namespace Screens.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
             }
 
             Assert.True(Overwritten(a));
-            Assert.False(File.Exists(dir + "Temp/old.tmp"));
-            Assert.Equal(new[] { dir + "Temp/locked.tmp", "HmgIS5Baseline" }, File.ReadAllLines(dir + "Reboot.reboot"));
+            Assert.False(File.Exists(temp + "old.tmp") || File.Exists(home + "IECompatCache/cache.dat"));
+            Assert.Equal(new[] { temp + "locked.tmp", "HmgIS5Baseline" }, File.ReadAllLines(dir + "Reboot.reboot").Select(l => l.Replace('\\', '/')));
         }
     }
 }

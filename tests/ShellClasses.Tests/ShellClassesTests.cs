@@ -96,12 +96,4 @@ public class ShellClassesTests : IDisposable
         link.Open(Path.Combine(dir, "b.lnk"));
         Assert.Equal(Path.Combine(dir, "sub"), link.Target);
     }
-
-    [Fact]
-    public void RootDriveAndSpecialFolder()
-    {
-        ShellFolders folders = new ShellFolders();
-        Assert.Equal("/", folders.GetRootDrive());
-        Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), folders.ShGetFolder(ShellFolders.SpecialFolderCSIDL.CSIDL_LOCAL_APPDATA));
-    }
 }

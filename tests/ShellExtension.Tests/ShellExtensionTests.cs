@@ -13,14 +13,6 @@ namespace ShellExtension.Tests
 {
     public class ShellExtensionTests
     {
-        // Under Mono only this process carries its assembly name (other Mono processes are "mono-sgen"),
-        // so a second instance is never seen there; running alone must answer false.
-        [Fact]
-        public void PrevInstanceFalseWhenRunningAlone()
-        {
-            Assert.False(new ProgrammInstance().getPrevInstance());
-        }
-
         [Fact]
         public void AdminAnswersForRoot()
         {

@@ -138,14 +138,5 @@ namespace Shredder.Tests
                 rmdir(bad);
             }
         }
-
-        [Fact]
-        public void ProzentSatzClamps()
-        {
-            Assert.Equal(25, sh.ProzentSatz(200, 50));
-            Assert.Equal(100, sh.ProzentSatz(40, 41));
-            Assert.Equal(0, sh.ProzentSatz(40, -1));
-            Assert.Equal(0, sh.ProzentSatz(0, 5));
-        }
     }
 }

@@ -614,7 +614,7 @@ namespace xExplorer
                                     {
                                         node2 = this.treeView1.Nodes[root.FullName + " (" + Dateifilter + ")"].Nodes.Add(info1.FullName, info1.Name, str1, str1);
                                         node2.ToolTipText = info1.FullName;
-                                        node2.Checked = !str3.Contains(this.lang.Load_Language(this.DefaultLang, 0x39e));
+                                        node2.Checked = true;
                                     }
                                 }
                             }

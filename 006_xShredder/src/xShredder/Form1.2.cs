@@ -624,7 +624,7 @@ namespace xShredder
                         lvLinks1.Focus();
                     }
 
-                    if (lvRechts1.BackColor == SelColor)
+                    else if (lvRechts1.BackColor == SelColor)
                     {
                         this.lblRight1.Text = Ziel.FullName;
 
@@ -734,7 +734,7 @@ namespace xShredder
             string CurDir = lblleft1.Text;
             string selname = "";
 
-            if (!lblleft1.Text.EndsWith(Path.DirectorySeparatorChar.ToString())) { CurDir = CurDir + "\\"; }
+            if (!lblleft1.Text.EndsWith(Path.DirectorySeparatorChar.ToString())) { CurDir = CurDir + Path.DirectorySeparatorChar; }
 
 
             selname = lv.Text;
@@ -793,7 +793,7 @@ namespace xShredder
             string CurDir = lblRight1.Text;
             string selname = "";
 
-            if (!lblRight1.Text.EndsWith(Path.DirectorySeparatorChar.ToString())) { CurDir = CurDir + "\\"; }
+            if (!lblRight1.Text.EndsWith(Path.DirectorySeparatorChar.ToString())) { CurDir = CurDir + Path.DirectorySeparatorChar; }
 
 
             selname = lv.Text;

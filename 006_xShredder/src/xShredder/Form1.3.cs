@@ -136,7 +136,7 @@ namespace xShredder
             string MyPath = this.lblleft1.Text;
             if (!MyPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                MyPath += "\\";
+                MyPath += Path.DirectorySeparatorChar;
             }
             string buf = "";
             ShellExtension.SystemImagelist.GetFileInfos ImageInfos = new ShellExtension.SystemImagelist.GetFileInfos();
@@ -174,7 +174,7 @@ namespace xShredder
             string MyPath = this.lblRight1.Text;
             if (!MyPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                MyPath += "\\";
+                MyPath += Path.DirectorySeparatorChar;
             }
             string buf = "";
             ShellExtension.SystemImagelist.GetFileInfos ImageInfos = new ShellExtension.SystemImagelist.GetFileInfos();

@@ -216,7 +216,7 @@ namespace xShredder
             }
             lv.BeginUpdate();
 
-            if (!(SourceDir.EndsWith(Path.DirectorySeparatorChar.ToString())))
+            if (!(SourceDir.EndsWith(@"\")))
             {
                 SourceDir = SourceDir + "\\";
             }

@@ -22,9 +22,6 @@ namespace xShredder
         /// <summary>Folder the new folder is created in.</summary>
         private string ParentPath = "";
 
-        /// <summary>Full path of the folder created; set when DialogResult is OK.</summary>
-        public string NewFolder = "";
-
         public dlgCreateFolder(string sCaption, string sSprache, string sParentPath)
         {
             this.InitializeComponent();
@@ -70,7 +67,6 @@ namespace xShredder
                 MessageBox.Show(this, ex.Message, "xExplorer", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            this.NewFolder = sNew;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

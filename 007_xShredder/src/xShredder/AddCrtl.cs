@@ -1124,7 +1124,7 @@ namespace xShredder
                 {
                     FileInfo dfi = new FileInfo(sEntry);
 
-                    if (!NewForm.CheckIsExistsLvItem(dfi.FullName))
+                    if (!NewForm.CheckIsExistsLvItem(sEntry))
                     {
                         NewForm.listView1.Groups.Add(sPath, sPath);
                         ListViewItem lvi = new ListViewItem();

@@ -235,9 +235,9 @@ namespace xShredder
                 // C:\ already ends with one.
                 String sPath = Path.GetDirectoryName(this.forFilename);
 
-                if (sPath.EndsWith("\\") == false)
+                if (sPath.EndsWith(Path.DirectorySeparatorChar.ToString()) == false)
                 {
-                    sPath = sPath + "\\";
+                    sPath = sPath + Path.DirectorySeparatorChar;
                 }
 
                 // Any extension the user types is replaced: entering report.txt yields

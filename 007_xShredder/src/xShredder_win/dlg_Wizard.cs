@@ -196,7 +196,7 @@ namespace xShredder_win
                 Node.Nodes[Node.Nodes.Count - 1].ToolTipText = GetFileCount(Tempdir).ToString() + Sprache.Load_Language(Language, 612) + "\n" + Tempdir;
             }
             Tempdir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.System);
-            Tempdir = System.IO.Path.GetDirectoryName(Tempdir);
+            if (Tempdir != "") Tempdir = System.IO.Path.GetDirectoryName(Tempdir);
             if (Tempdir.Length > 3)
             {   //Windows root directory (ex. "C:\\Windows" or "g:\WTS_Temp\WinNT or W7").
                 Tempdir = Tempdir + "\\Temp";
@@ -216,7 +216,7 @@ namespace xShredder_win
                 Node.Nodes[Node.Nodes.Count - 1].ToolTipText = GetFileCount(Tempdir).ToString() + Sprache.Load_Language(Language, 612) + "\n" + Tempdir;
             }
             Tempdir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.System);
-            Tempdir = System.IO.Path.GetDirectoryName(Tempdir);
+            if (Tempdir != "") Tempdir = System.IO.Path.GetDirectoryName(Tempdir);
             if (Tempdir.Length > 3)
             {   //Windows root directory (ex. "C:\\Windows" or "g:\WTS_Temp\WinNT or W7").
                 Tempdir = Tempdir + "\\Prefetch";
