@@ -235,7 +235,7 @@ namespace Class_Language
                 case 179: return "Avertissement,ce processus détruit la totalité du disque, le processus ne peut pas être annulé!";
                 case 180: return "Le lecteur source semble être compressé, la compression doit être supprimé";
                 case 181: return "Le formatage est terminé voulez-vous fermer cette fenêtre?";
-                case 182: return "VérifDisque /c,";
+                case 182: return "Chkdsk /f";
                 case 183: return "Propriétés";
                 case 184: return "Afficher les vignettes";
                 case 185: return "Photoview";
@@ -641,7 +641,7 @@ namespace Class_Language
                 case 219: return "The Monitoring of  Recycle Bin is now stopped!";
                 case 220: return "My Addon's";
                 case 221: return "Install a Addon";
-                case 222: return "Addon";
+                case 222: return "Uninstall Addon";
                 case 223: return "Execute Addon";
                 case 224: return "Error while executing an addon!";
                 case 225: return "Are you sure you want to delete the addon now?";

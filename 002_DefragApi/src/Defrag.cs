@@ -33,7 +33,7 @@ namespace DefragApi
         private const Int64 Byte_512 = 524288;
         private const Int64 Byte_1024 = 0x400;
         private const Int64 Byte_2048 = 0x800;
-        private const Int64 Byte_4096 = 4069;
+        private const Int64 Byte_4096 = 4096;
         private const Int64 Byte_8192 = 8192;
         private const Int64 Byte_16384 = 16384;
         private const Int64 Byte_327684 = 32768;
@@ -71,7 +71,7 @@ namespace DefragApi
 
 
         // //platform function 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", SetLastError = true)]
         private static extern int DeviceIoControl(int hDevice,
         int dwIoControlCode,
         ref LARGE_INTEGER lpInBuffer,
@@ -92,7 +92,7 @@ namespace DefragApi
         ref int lpBytesReturned,
         int lpOverlapped);
 
-        [DllImport("kernel32.dll", EntryPoint = "CreateFileA")]
+        [DllImport("kernel32.dll", CharSet = CharSet.Unicode)]
         public static extern int CreateFileW(string lpFileName,
         int dwDesiredAccess,
         int dwShareMode,
@@ -290,7 +290,7 @@ namespace DefragApi
                 StartingVCN.LowDWORD = RPB.Extents[511].NextVcn.LowDWORD;
                 StartingVCN.HighDWORD = RPB.Extents[511].NextVcn.HighDWORD;
             }
-            while (LastError == ERROR_MORE_DATA);
+            while (LastError == 0 && Marshal.GetLastWin32Error() == ERROR_MORE_DATA);
             CloseHandle(hFile);
             return fileBitmap;
         }
@@ -440,6 +440,7 @@ namespace DefragApi
             {
                 filename += "\\";
             }
+            FileStream fileStream = null;
             try
             {
                 Int64 siz = fsize;
@@ -447,7 +448,7 @@ namespace DefragApi
                 Random rnd = new Random(0x10000);
                 rnd.NextBytes(array);
                 FileOptions FileOption = System.IO.FileOptions.WriteThrough | System.IO.FileOptions.RandomAccess | System.IO.FileOptions.SequentialScan;
-                FileStream fileStream = new FileStream(filename + "MFT" + fNumber.ToString(CultureInfo.CurrentCulture), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite, 0x10000, FileOption);
+                fileStream = new FileStream(filename + "MFT" + fNumber.ToString(CultureInfo.CurrentCulture), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite, 0x10000, FileOption);
                 while (siz > 0)
                 {
                     Application.DoEvents();
@@ -475,6 +476,7 @@ namespace DefragApi
             }
             catch (Exception)
             {
+                try { if (fileStream != null) fileStream.Close(); } catch (IOException) { }
                 return false;
             }
         }
@@ -645,7 +647,7 @@ namespace DefragApi
                 }
                 try
                 {
-                    progress.Value = Convert.ToInt32(ProzentSatz(Drive.AvailableFreeSpace, (Drive.TotalSize - Drive.AvailableFreeSpace)), CultureInfo.CurrentCulture);
+                    progress.Value = Convert.ToInt32(ProzentSatz(Drive.TotalSize, (Drive.TotalSize - Drive.AvailableFreeSpace)), CultureInfo.CurrentCulture);
                 }
                 catch (Exception) { }
 
@@ -923,7 +925,7 @@ namespace DefragApi
                             }
                             catch (Exception) { }
                             // Grab out the free space entries that can hold parts of *this* file
-                            if (myFree.ClusterCount >= File.Extents[File.ExtentsCount - 1].NextVcn.LowDWORD)
+                            if (File.ExtentsCount > 0 && myFree.ClusterCount >= File.Extents[File.ExtentsCount - 1].NextVcn.LowDWORD)
                             {
                                 LARGE_INTEGER myFreeLCN = myFree.startLCN;
                                 LARGE_INTEGER fStartingVCN = default(LARGE_INTEGER);

@@ -14,7 +14,7 @@ namespace ShellExtension
 			SHFMT_OPT_SYSONLY = (uint)0x0002,
 			SHFMT_ERROR = (uint)0xFFFFFFFF,
 			SHFMT_CANCEL = (uint)0xFFFFFFFE,
-			SHFMT_NOFORMAT = (uint)0x0FFFFFFD
+			SHFMT_NOFORMAT = (uint)0xFFFFFFFD
 		}
 
 		[DllImport("shell32.dll", EntryPoint = "SHFormatDrive")]
@@ -23,15 +23,15 @@ namespace ShellExtension
 		public bool FormatDrive(IntPtr hwnd, DriveInfo Disk, ShellFormatDrive.SHFormatFlags flag)
 		{
 			uint driveIndex = 0;
-			uint formatOptions = 0;
+			uint formatOptions = (uint)flag;
 			uint retval;
 
 			byte[] Drivenum = Encoding.ASCII.GetBytes(Disk.Name.ToCharArray());
 			driveIndex = Convert.ToUInt32(Drivenum[0] - Encoding.ASCII.GetBytes("A".ToCharArray())[0]);
 
-			retval = SHFormatDrive(hwnd, driveIndex, (uint)flag, formatOptions);
+			retval = SHFormatDrive(hwnd, driveIndex, (uint)ShellFormatDrive.SHFormatFlags.SHFMT_ID_DEFAULT, formatOptions);
 
-			if (retval == (uint)ShellFormatDrive.SHFormatFlags.SHFMT_ERROR)
+			if (retval == (uint)ShellFormatDrive.SHFormatFlags.SHFMT_ERROR || retval == (uint)ShellFormatDrive.SHFormatFlags.SHFMT_CANCEL || retval == (uint)ShellFormatDrive.SHFormatFlags.SHFMT_NOFORMAT)
 			{
 				return false;
 			}

@@ -54,7 +54,7 @@ namespace ShellExtension
 			}
 
 			[DllImport("Shell32.dll")]
-			public static extern long FindExecutableA(
+			public static extern IntPtr FindExecutableA(
 				string lpFile,
 				string lpDirectory,
 				StringBuilder lpResult);
@@ -77,7 +77,7 @@ namespace ShellExtension
 				vl_lngResult = FindExecutableA(
 					pv_strFilename,
 					string.Empty,
-					vl_strResult);
+					vl_strResult).ToInt64();
 				
 				
 				if (vl_lngResult >= 32)
@@ -164,7 +164,7 @@ namespace ShellExtension
 					if (FileFlags != 3) 
 						fileop.pTo = Destination;
 					
-					fileop.fFlags = (short)FileFlags;
+					fileop.fFlags = 0;
 					SHFileOperation(ref fileop);
 				
 			}
@@ -192,7 +192,7 @@ namespace ShellExtension
 				fileop.wFunc = 3;
 				fileop.pFrom = tmpswap;
 				fileop.fFlags = (short)FileFlags;				
-				SHFileOperation(ref fileop);
+				if (SHFileOperation(ref fileop) != 0 || fileop.fAnyOperationsAborted) return;
 				
 				//sleep 400 ms
 				System.Threading.Thread.Sleep(400);

@@ -104,6 +104,7 @@ namespace ShellExtension
 							key.SetValue(@"TileWallpaper", 1.ToString());
 							break;
 					}
+					key.Close();
 					
 					//apply the changes
 					SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, wallpaper, SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE);
@@ -116,6 +117,7 @@ namespace ShellExtension
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 		

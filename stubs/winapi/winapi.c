@@ -9,7 +9,7 @@
  * SHQueryRecycleBin, SHEmptyRecycleBin, CommandLineToArgvW + LocalFree, GetDiskFreeSpace (statvfs),
  * MoveFileEx (rename; MOVEFILE_DELAY_UNTIL_REBOOT is only recorded in
  * $HOME/.local/state/PendingFileRenameOperations.txt, one "source<TAB>target" line each),
- * CreateFileA / ReadFile / CloseHandle (file descriptors; "\\.\X:" opens the mount point of that path),
+ * CreateFileW / ReadFile / CloseHandle (file descriptors; "\\.\X:" opens the mount point of that path),
  * FindExecutableA (mime.types + mailcap).
  * Plain stand-ins (the shell's own windows and the NTFS driver are not rebuilt; each announces itself on
  * stderr): SHFormatDrive (formats nothing, answers "cancelled"), SHObjectProperties, ShellExecuteEx "openas",
@@ -297,9 +297,11 @@ static int file_op(unsigned int func, const char *from, const char *to, short fl
 	list src = {0};
 	int rc = 0, globbed = names(from, &src);
 	struct stat st;
-	if (func == FO_DELETE) {
+	if (func == FO_DELETE) {                       /* a missing item fails the whole operation first */
 		for (int i = 0; i < src.n; i++)
-			if (lstat(src.v[i], &st) || ((flags & FOF_ALLOWUNDO) ? recycle(src.v[i]) : rm_rf(src.v[i])))
+			if (lstat(src.v[i], &st)) rc = 2;
+		for (int i = 0; i < src.n && !rc; i++)
+			if ((flags & FOF_ALLOWUNDO) ? recycle(src.v[i]) : rm_rf(src.v[i]))
 				rc = 2;
 	} else if (func == FO_COPY || func == FO_MOVE) {
 		char d[PATH_MAX] = "";                     /* one target folder (or new name for a single item) */
@@ -639,17 +641,19 @@ EXPORT int MoveFileEx(const wchar16 *from, const wchar16 *to, int flags)
 	return ok;
 }
 
-EXPORT int CreateFileA(const char *name, int access, int share, int sa, int disposition, int flags, int tmpl)
+EXPORT int CreateFileW(const wchar16 *wname, int access, int share, int sa, int disposition, int flags, int tmpl)
 {
 	static const int disp[] = {0, O_CREAT | O_EXCL, O_CREAT | O_TRUNC, 0, O_CREAT, O_TRUNC};
-	char p[PATH_MAX], mnt[PATH_MAX];
+	char p[PATH_MAX], mnt[PATH_MAX], *name = u16to8(wname);
 	int mode = access & 0x40000000 ? (access & (int)0x80000000 ? O_RDWR : O_WRONLY) : O_RDONLY;
 	if (!strncmp(name, "\\\\.\\", 4)) {            /* \\.\X: - the volume: its mount point */
 		norm(name + 4, p);
 		mount_of(p, mnt);
+		free(name);
 		return open(mnt, O_RDONLY | O_CLOEXEC);
 	}
 	norm(name, p);
+	free(name);
 	return open(p, mode | O_CLOEXEC | (disposition > 0 && disposition < 6 ? disp[disposition] : 0), 0666);
 }
 

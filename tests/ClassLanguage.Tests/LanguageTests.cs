@@ -21,6 +21,16 @@ namespace ClassLanguage.Tests
             Assert.Equal(unknownId, lang.Load_Language(language, 99999));
         }
 
+        [Theory]
+        [InlineData("Deutsch", "Addon De-Installieren")]
+        [InlineData("English", "Uninstall Addon")]
+        [InlineData("Français", "Désintaller extension")]
+        public void DiskCheckCommandAndUninstallLabel(string language, string uninstall)
+        {
+            Assert.Equal("Chkdsk /f", lang.Load_Language(language, 182));
+            Assert.Equal(uninstall, lang.Load_Language(language, 222));
+        }
+
         [Fact]
         public void UnknownOrMissingLanguageIsNotAvailable()
         {

@@ -101,6 +101,10 @@ namespace Native.Tests
             Assert.False(File.Exists(file));
             Assert.Null(InBin("d" + id + ".txt"));
             Assert.Empty(Directory.GetFileSystemEntries(dir));
+            // A failed operation (an entry gone meanwhile) deletes no folder behind the shell's back.
+            Make("folder3/keep.txt");
+            ops.ToRecycler(new[] { P("gone.txt"), P("folder3") + "\\" }, 0x43, IntPtr.Zero);
+            Assert.True(File.Exists(P("folder3/keep.txt")));
         }
 
         [Fact]

@@ -89,6 +89,8 @@ namespace Screens.Tests
             Assert.Equal(drive.Name, path.Text);
             Get<ToolStripButton>(add, "btnHome1").PerformClick();
             Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), path.Text);
+            // a folder that is gone by the time it is listed does not block the next listing
+            Assert.ThrowsAny<IOException>(() => add.GetFiles(new DirectoryInfo(dir + "gone")));
             add.GetFiles(new DirectoryInfo(dir.TrimEnd(Path.DirectorySeparatorChar)));
             ListView lv = Get<ListView>(add, "listView1");
             ToolStripButton addBtn = Get<ToolStripButton>(add, "addBtn1");
@@ -200,6 +202,17 @@ namespace Screens.Tests
                 Assert.Contains(bin, root.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal(new[] { home + ".local/Temp" }, root.Nodes[2].Nodes.Cast<TreeNode>().Select(n => n.Text.Replace('\\', '/')));
                 Assert.Equal(new[] { home + "IECompatCache" }, root.Nodes[4].Nodes.Cast<TreeNode>().Select(n => n.Text.Replace('\\', '/')));
+
+                // shred step with the recycle bin ticked, back, untick it: its bins are no longer emptied
+                Get<Button>(w, "btnShredd").PerformClick();
+                Get<Button>(w, "btnBack").PerformClick();
+                Get<Button>(w, "btnNext").PerformClick();
+                root = Get<TreeView>(w, "treeView1").Nodes[0];
+                foreach (TreeNode bins in root.Nodes[0].Nodes) bins.Checked = false;
+                Get<Button>(w, "btnShredd").PerformClick();
+                Assert.Empty(Get<ListBox>(w, "lsbRecyler").Items);
+                Get<Button>(w, "btnBack").PerformClick();
+                Get<Button>(w, "btnNext").PerformClick(); // everything ticked again
 
                 Get<Button>(w, "btnShredd").PerformClick();
                 Get<ComboBox>(w, "CBMethode1").SelectedIndex = 1;

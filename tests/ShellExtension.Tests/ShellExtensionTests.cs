@@ -44,6 +44,14 @@ namespace ShellExtension.Tests
         }
 
         [Fact]
+        public void SetWallpaperTellsTheCallerWhenThePictureCannotBeSaved()
+        {
+            // Mono has no Windows folder (SpecialFolder.System is ""), so the picture has nowhere to go
+            using (var box = new PictureBox { Image = new System.Drawing.Bitmap(4, 4) })
+                Assert.ThrowsAny<Exception>(() => new Wallpapper().SetWallpaper(box, Wallpapper.SetWallpapperStyle.Stretched));
+        }
+
+        [Fact]
         public void GetVersionFromFileOrDefault()
         {
             var helpers = new Helpers();

@@ -93,6 +93,7 @@ namespace Wipdisk
                 }
 
             }
+            Large.Images.Clear();
             
             GetFileInfos File_Infos = new GetFileInfos();
             // Get the names of logical drives on this computer.
@@ -185,10 +186,11 @@ namespace Wipdisk
 
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
 
                     lResult = 0;
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
@@ -214,10 +216,10 @@ namespace Wipdisk
                     lResult = sizeMax;
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     lResult = 0;
-
+                    MessageBox.Show(ex.Message);
                 }
             }
 

@@ -215,9 +215,9 @@ namespace xShredder
             this.WorrkSpace1.Text = Lng.Load_Language(sSprache, 67);
             this.SystemBtn1.Text = Lng.Load_Language(sSprache, 68);
             this.btnIE1.Text = Lng.Load_Language(sSprache, 53);
-            // MultiSelect is only ever switched off here and never back on, so ExpertenModus has
-            // to be set before this call.
-            if (ExpertenModus)
+            // MultiSelect is only ever switched off here (without expert mode, which adds only the
+            // first selected row) and never back on, so ExpertenModus has to be set before this call.
+            if (!ExpertenModus)
             {
                 listView1.MultiSelect = false;
             }
@@ -696,158 +696,168 @@ namespace xShredder
             }
             GetFileInfos GetInfos = new GetFileInfos();
             isReadingFiles = true;
+            try
+            {
           
-            btnDrives1.Text = Path.GetPathRoot(di.FullName);
-            btnDrives1.Image = ShellImage(Path.GetPathRoot(di.FullName));
-            // From here on lblPath1.Text is the current folder for opening, going up, adding, the
-            // context menu and the folder dialog.
-            lblPath1.Text = di.FullName;
-            lblPath1.ToolTipText=Lng.Load_Language(Sprache,59)+"\n"+di.FullName;
+                btnDrives1.Text = Path.GetPathRoot(di.FullName);
+                btnDrives1.Image = ShellImage(Path.GetPathRoot(di.FullName));
+                // From here on lblPath1.Text is the current folder for opening, going up, adding, the
+                // context menu and the folder dialog.
+                lblPath1.Text = di.FullName;
+                lblPath1.ToolTipText=Lng.Load_Language(Sprache,59)+"\n"+di.FullName;
 
-            listView1.BeginUpdate();
-            listView1.Groups.Clear();
-            listView1.Items.Clear();
-            listView1.EndUpdate();
-            btnOpen1.Enabled = false;
-            addBtn1.Enabled = false;
-            Add2.Enabled = false;
+                listView1.BeginUpdate();
+                listView1.Groups.Clear();
+                listView1.Items.Clear();
+                listView1.EndUpdate();
+                btnOpen1.Enabled = false;
+                addBtn1.Enabled = false;
+                Add2.Enabled = false;
 
-            // The folder group exists only when the folder has subfolders. Its key is the
-            // localized name for Sprache, so the lookup when adding rows must use the same
-            // language. It can stay empty if CheckDirectoryAccess rejects every subfolder.
-            if (di.GetDirectories().LongLength > 0)
-            {
-                listView1.Groups.Add(Lng.Load_Language(Sprache,62),Lng.Load_Language(Sprache,62));
-            }
+                // The folder group exists only when the folder has subfolders. Its key is the
+                // localized name for Sprache, so the lookup when adding rows must use the same
+                // language. It can stay empty if CheckDirectoryAccess rejects every subfolder.
+                if (di.GetDirectories().LongLength > 0)
+                {
+                    listView1.Groups.Add(Lng.Load_Language(Sprache,62),Lng.Load_Language(Sprache,62));
+                }
 
-            // A struck-through copy of the list font, used to mark hidden and system entries.
-            Font fD = new Font(listView1.Font, FontStyle.Strikeout);
+                // A struck-through copy of the list font, used to mark hidden and system entries.
+                Font fD = new Font(listView1.Font, FontStyle.Strikeout);
 
-            foreach (DirectoryInfo drc in di.GetDirectories()){
+                foreach (DirectoryInfo drc in di.GetDirectories()){
                 
-                // Subfolders that fail CheckDirectoryAccess are left out of the listing entirely,
-                // not shown greyed.
-                if (!fShrdder.CheckDirectoryAccess(drc.FullName)) continue;
+                    // Subfolders that fail CheckDirectoryAccess are left out of the listing entirely,
+                    // not shown greyed.
+                    if (!fShrdder.CheckDirectoryAccess(drc.FullName)) continue;
 
-                ListViewItem lvi = new ListViewItem();
-                SetImageListLv(drc.FullName,lvi);
+                    ListViewItem lvi = new ListViewItem();
+                    SetImageListLv(drc.FullName,lvi);
 
-                lvi.Text = drc.Name;
-                lvi.SubItems.Add(GetInfos.TypeName(drc.FullName));
-                // Folders show a size of 0; no folder total is computed.
-                lvi.SubItems.Add(fShrdder.Switch_to_fileSize( 0));
-                string sDirAttrib;
-                sDirAttrib = fShrdder.Format_DirAttrib(drc);
+                    lvi.Text = drc.Name;
+                    lvi.SubItems.Add(GetInfos.TypeName(drc.FullName));
+                    // Folders show a size of 0; no folder total is computed.
+                    lvi.SubItems.Add(fShrdder.Switch_to_fileSize( 0));
+                    string sDirAttrib;
+                    sDirAttrib = fShrdder.Format_DirAttrib(drc);
 
-                // Colour rules use the letters in the string from Format_DirAttrib: "R" gives red,
-                // and "S" gives grey with strikeout unless "R" is also present, which keeps it
-                // red. For example, "S" alone gives grey struck-through text.
-                if (sDirAttrib.Contains("R")) lvi.ForeColor = System.Drawing.Color.Red;
-                if (sDirAttrib.Contains("S"))
-                {
+                    // Colour rules use the letters in the string from Format_DirAttrib: "R" gives red,
+                    // and "S" gives grey with strikeout unless "R" is also present, which keeps it
+                    // red. For example, "S" alone gives grey struck-through text.
+                    if (sDirAttrib.Contains("R")) lvi.ForeColor = System.Drawing.Color.Red;
+                    if (sDirAttrib.Contains("S"))
+                    {
              
-                    if (sDirAttrib.Contains("R")){
-                        lvi.ForeColor = System.Drawing.Color.Red;
-                    }else{
-                        lvi.ForeColor = System.Drawing.Color.Gray;
+                        if (sDirAttrib.Contains("R")){
+                            lvi.ForeColor = System.Drawing.Color.Red;
+                        }else{
+                            lvi.ForeColor = System.Drawing.Color.Gray;
+                        }
+                        lvi.Font = fD;
                     }
-                    lvi.Font = fD;
+
+
+                    lvi.SubItems.Add(sDirAttrib);
+                    lvi.SubItems.Add(drc.CreationTime.ToShortDateString() + "  " + drc.LastAccessTime.ToShortDateString());
+                    // Adding to a group's Items only assigns the group. The row appears in the control
+                    // only once it is also added to listView1.Items, so both calls are needed.
+                    listView1.Groups[Lng.Load_Language(Sprache, 62)].Items.Add(lvi);
+                    listView1.Items.Add(lvi);
                 }
 
-
-                lvi.SubItems.Add(sDirAttrib);
-                lvi.SubItems.Add(drc.CreationTime.ToShortDateString() + "  " + drc.LastAccessTime.ToShortDateString());
-                // Adding to a group's Items only assigns the group. The row appears in the control
-                // only once it is also added to listView1.Items, so both calls are needed.
-                listView1.Groups[Lng.Load_Language(Sprache, 62)].Items.Add(lvi);
-                listView1.Items.Add(lvi);
-            }
-
-            // With both files and subfolders present, the file group is headed by the localized
-            // name; otherwise it is headed by the folder's full path. The key is the localized
-            // name in both cases, so the lookup when adding files works either way.
-            if (di.GetFiles().LongLength > 0 & di.GetDirectories().LongLength>0)
-            {
-                listView1.Groups.Add(Lng.Load_Language(Sprache, 63), Lng.Load_Language(Sprache, 63));
-            }else{
-                listView1.Groups.Add(Lng.Load_Language(Sprache,63), di.FullName);
-            }
-
-            // iCount counts the files handled so far. ProzentSatz turns it and the total into the
-            // bar value, and the bar goes back to 0 after the loop.
-            long iCount = 0;
-            // GetFiles is read again here, separately from the loop below, so iMax is the file
-            // count at this moment.
-            long iMax = di.GetFiles().LongLength;
-
-            foreach (FileInfo drc in di.GetFiles())
-            {
-                ListViewItem lvi = new ListViewItem();
-                iCount += 1;
-
-                Progressbar1.Value = fShrdder.ProzentSatz(iMax, iCount);
-                SetImageListLv(drc.FullName,lvi);
-
-                lvi.Text= drc.Name;
-                lvi.SubItems.Add(GetInfos.TypeName(drc.FullName));
-                lvi.SubItems.Add(fShrdder.Switch_to_fileSize(drc.Length));
-
-                string sFileAttrib;
-                sFileAttrib = fShrdder.Format_FileAttrib(drc);
-                // Files follow the folder rules and also treat "H" like "S": hidden or system
-                // entries are grey and struck through unless read-only, in which case they stay
-                // red. Both checks apply the same outcome, so their order does not matter.
-                if (sFileAttrib.Contains("R")) lvi.ForeColor = System.Drawing.Color.Red;
-                if (sFileAttrib.Contains("H"))
+                // With both files and subfolders present, the file group is headed by the localized
+                // name; otherwise it is headed by the folder's full path. The key is the localized
+                // name in both cases, so the lookup when adding files works either way.
+                if (di.GetFiles().LongLength > 0 & di.GetDirectories().LongLength>0)
                 {
-                    if (sFileAttrib.Contains("R"))
-                    {
-                        lvi.ForeColor = System.Drawing.Color.Red;
-                    }
-                    else
-                    {
-                        lvi.ForeColor = System.Drawing.Color.Gray;
-                    }
-                    lvi.Font = fD;
+                    listView1.Groups.Add(Lng.Load_Language(Sprache, 63), Lng.Load_Language(Sprache, 63));
+                }else{
+                    listView1.Groups.Add(Lng.Load_Language(Sprache,63), di.FullName);
                 }
-                if (sFileAttrib.Contains("S"))
+
+                // iCount counts the files handled so far. ProzentSatz turns it and the total into the
+                // bar value, and the bar goes back to 0 after the loop.
+                long iCount = 0;
+                // GetFiles is read again here, separately from the loop below, so iMax is the file
+                // count at this moment.
+                long iMax = di.GetFiles().LongLength;
+
+                foreach (FileInfo drc in di.GetFiles())
                 {
+                    ListViewItem lvi = new ListViewItem();
+                    iCount += 1;
 
-                    if (sFileAttrib.Contains("R"))
+                    Progressbar1.Value = fShrdder.ProzentSatz(iMax, iCount);
+                    SetImageListLv(drc.FullName,lvi);
+
+                    lvi.Text= drc.Name;
+                    lvi.SubItems.Add(GetInfos.TypeName(drc.FullName));
+                    lvi.SubItems.Add(fShrdder.Switch_to_fileSize(drc.Length));
+
+                    string sFileAttrib;
+                    sFileAttrib = fShrdder.Format_FileAttrib(drc);
+                    // Files follow the folder rules and also treat "H" like "S": hidden or system
+                    // entries are grey and struck through unless read-only, in which case they stay
+                    // red. Both checks apply the same outcome, so their order does not matter.
+                    if (sFileAttrib.Contains("R")) lvi.ForeColor = System.Drawing.Color.Red;
+                    if (sFileAttrib.Contains("H"))
                     {
-                        lvi.ForeColor = System.Drawing.Color.Red;
+                        if (sFileAttrib.Contains("R"))
+                        {
+                            lvi.ForeColor = System.Drawing.Color.Red;
+                        }
+                        else
+                        {
+                            lvi.ForeColor = System.Drawing.Color.Gray;
+                        }
+                        lvi.Font = fD;
                     }
-                    else
+                    if (sFileAttrib.Contains("S"))
                     {
-                        lvi.ForeColor = System.Drawing.Color.Gray;
+
+                        if (sFileAttrib.Contains("R"))
+                        {
+                            lvi.ForeColor = System.Drawing.Color.Red;
+                        }
+                        else
+                        {
+                            lvi.ForeColor = System.Drawing.Color.Gray;
+                        }
+                        lvi.Font = fD;
                     }
-                    lvi.Font = fD;
+
+                    // Sub-item order (type, size, attributes, dates) matches the five column headers;
+                    // the dates column joins creation and last-access dates.
+                    lvi.SubItems.Add(sFileAttrib);
+                    lvi.SubItems.Add(drc.CreationTime.ToShortDateString()+"  "+drc.LastAccessTime.ToShortDateString());
+                    listView1.Groups[Lng.Load_Language(Sprache,63)].Items.Add(lvi);
+                    listView1.Items.Add(lvi);
+
                 }
+                Progressbar1.Value = 0;
+                listView1.EndUpdate();
 
-                // Sub-item order (type, size, attributes, dates) matches the five column headers;
-                // the dates column joins creation and last-access dates.
-                lvi.SubItems.Add(sFileAttrib);
-                lvi.SubItems.Add(drc.CreationTime.ToShortDateString()+"  "+drc.LastAccessTime.ToShortDateString());
-                listView1.Groups[Lng.Load_Language(Sprache,63)].Items.Add(lvi);
-                listView1.Items.Add(lvi);
-
+                // Selecting and focusing the first row lets Enter and Backspace act at once. It also
+                // raises SelectedIndexChanged, which re-enables the Open and Add controls disabled
+                // above.
+                if (listView1.Items.Count > 0)
+                {
+                    listView1.Items[0].Selected = true;
+                    listView1.Items[0].Focused = true;
+                    listView1.Items[0].EnsureVisible();
+                }
             }
-            Progressbar1.Value = 0;
-            listView1.EndUpdate();
-
-            // Selecting and focusing the first row lets Enter and Backspace act at once. It also
-            // raises SelectedIndexChanged, which re-enables the Open and Add controls disabled
-            // above.
-            if (listView1.Items.Count > 0)
+            catch (Exception)
             {
-                listView1.Items[0].Selected = true;
-                listView1.Items[0].Focused = true;
-                listView1.Items[0].EnsureVisible();
+                // a folder that cannot be listed leaves the control ready for the next one
+                this.UseWaitCursor = false;
+                isReadingFiles = false;
+                throw;
             }
 
             this.UseWaitCursor = false;
-            // Only reached after a complete listing, which lets the next navigation rebuild the
-            // list.
+            // Reached after a complete listing (the catch above does the same for a folder that
+            // cannot be listed), which lets the next navigation rebuild the list.
             isReadingFiles = false;
             return;
         }

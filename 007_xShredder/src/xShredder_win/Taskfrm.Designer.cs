@@ -536,6 +536,7 @@ namespace xShredder_win
                     new Font(this.lvTask1.Font, FontStyle.Regular);
                     new ListViewItem();
                     ListViewItem listViewItem = this.lvTask1.SelectedItems[0];
+                    bool wasChecked = listViewItem.Checked;
                     listViewItem.Checked = true;
                     if (listViewItem.Checked)
                     {
@@ -556,7 +557,7 @@ namespace xShredder_win
                         }
                         else
                         {
-                            listViewItem.Checked = false;
+                            listViewItem.Checked = wasChecked;
                         }
                     }
                 }
@@ -585,6 +586,7 @@ namespace xShredder_win
                     new Font(this.lvTask1.Font, FontStyle.Regular);
                     new ListViewItem();
                     ListViewItem listViewItem = this.lvTask1.SelectedItems[0];
+                    bool wasChecked = listViewItem.Checked;
                     listViewItem.Checked = true;
                     if (listViewItem.Checked)
                     {
@@ -605,7 +607,7 @@ namespace xShredder_win
                         }
                         else
                         {
-                            listViewItem.Checked = false;
+                            listViewItem.Checked = wasChecked;
                         }
                     }
                 }

@@ -476,6 +476,7 @@ namespace xShredder_win
         private void InitEraserFiles(TreeNode treeNode)
         {
             lsbSfiles.Items.Clear();
+            lsbRecyler.Items.Clear();
             treeView1.ExpandAll();
             foreach (TreeNode TN in treeNode.Nodes)
             {
