@@ -257,6 +257,11 @@ public class DialogsTests : IDisposable
             Assert.Equal(new[] { "a.txt", "sub/deep/d.txt" }, z.Entries.Select(e => e.FullName).OrderBy(n => n).ToArray());
             using (StreamReader r = new StreamReader(z.GetEntry("sub/deep/d.txt").Open())) Assert.Equal("ddd", r.ReadToEnd());
         }
+        // an archive that cannot be written is reported, and both panes work again
+        Lv(true).Enabled = Lv(false).Enabled = false; // as the zip menu leaves them
+        Call(form, "MakeZip", Lv(true), Path.Combine(root, "gone", "L.zip"), left, true);
+        Assert.Single(messages);
+        Assert.True(Lv(true).Enabled && Lv(false).Enabled);
     }
 
     [Fact]

@@ -236,6 +236,11 @@ namespace Form1Tests
                 Call(form, "FileWatch" + side + "_Renamed", null, new RenamedEventArgs(WatcherChangeTypes.Renamed, dir, "renamed.txt", "n.txt"));
                 Assert.Equal(new[] { "renamed.txt" }, Names(Lv(isLeft)));
             }
+            // the entered folder removed from outside: reading it again leaves it gone and the pane empty
+            Directory.Delete(Path.Combine(right, "sub"), true);
+            Call(form, "ReadasThreadRight");
+            Assert.False(Directory.Exists(Path.Combine(right, "sub")));
+            Assert.Empty(Lv(false).Items);
         }
 
         [Fact]

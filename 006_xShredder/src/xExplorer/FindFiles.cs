@@ -642,7 +642,14 @@ namespace xExplorer
                     this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(this.MB);
                     if (recurse)
                     {
-                        this.WalkDirectoryTree(localInfoArray2[num3], Dateifilter, recurse);
+                        // a folder that fails part-way does not end the walk of its siblings
+                        try
+                        {
+                            this.WalkDirectoryTree(localInfoArray2[num3], Dateifilter, recurse);
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                 }
             }

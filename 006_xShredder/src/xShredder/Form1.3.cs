@@ -681,8 +681,9 @@ namespace xShredder
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(this, ex.Message, "xExplorer", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
         }
 
@@ -711,8 +712,9 @@ namespace xShredder
                 }
                 System.IO.File.WriteAllLines(this.WorkDir + "xExplorer.Favorites", sArray);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(this, ex.Message, "xExplorer", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
         }
 

@@ -259,73 +259,82 @@ namespace xShredder
 				text += "\\";
 			}
 			long num = 0L;
-			if (File.Exists(this.Zip.FileName))
+			try
 			{
-				File.Delete(this.Zip.FileName);
-			}
-			this.Zip.OpenArchive(FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
-			this.Zip.Comment = string.Concat(new string[]
-			{
-				"xExplorer v4.x.x.x\n\n",
-				this.Lng.Load_Language(this.Sprache, 64),
-				":\t",
-				DateTime.Now.ToString(),
-				"\n\n",
-				this.Lng.Load_Language(this.Sprache, 43),
-				":\t",
-				BaseDir
-			});
-			this.Zip.StoreNTFSTimeStamps = true;
-			foreach (ListViewItem listViewItem in lv.SelectedItems)
-			{
-				if (this.isZipCancel)
+				if (File.Exists(this.Zip.FileName))
 				{
-					break;
+					File.Delete(this.Zip.FileName);
 				}
-				num++;
-				if (isLeft)
+				this.Zip.OpenArchive(FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+				this.Zip.Comment = string.Concat(new string[]
 				{
-					this.ProgressLeft1.Value = this.fShrdder.ProzentSatz((long)lv.SelectedItems.Count, num);
-				}
-				else
+					"xExplorer v4.x.x.x\n\n",
+					this.Lng.Load_Language(this.Sprache, 64),
+					":\t",
+					DateTime.Now.ToString(),
+					"\n\n",
+					this.Lng.Load_Language(this.Sprache, 43),
+					":\t",
+					BaseDir
+				});
+				this.Zip.StoreNTFSTimeStamps = true;
+				foreach (ListViewItem listViewItem in lv.SelectedItems)
 				{
-					this.ProgressRight1.Value = this.fShrdder.ProzentSatz((long)lv.SelectedItems.Count, num);
-				}
-				this.Zip.Options.Recurse = false;
-				try
-				{
-					if (Directory.Exists(text + listViewItem.Text))
+					if (this.isZipCancel)
 					{
-						this.Zip.BaseDir = Path.GetDirectoryName(text + listViewItem.Text);
-						this.Zip.Options.StorePath = ComponentAce.Compression.Archiver.StorePathMode.RelativePath;
-						string text2 = text + listViewItem.Text;
-						if (!text2.EndsWith("\\"))
+						break;
+					}
+					num++;
+					if (isLeft)
+					{
+						this.ProgressLeft1.Value = this.fShrdder.ProzentSatz((long)lv.SelectedItems.Count, num);
+					}
+					else
+					{
+						this.ProgressRight1.Value = this.fShrdder.ProzentSatz((long)lv.SelectedItems.Count, num);
+					}
+					this.Zip.Options.Recurse = false;
+					try
+					{
+						if (Directory.Exists(text + listViewItem.Text))
 						{
-							text2 += "\\";
+							this.Zip.BaseDir = Path.GetDirectoryName(text + listViewItem.Text);
+							this.Zip.Options.StorePath = ComponentAce.Compression.Archiver.StorePathMode.RelativePath;
+							string text2 = text + listViewItem.Text;
+							if (!text2.EndsWith("\\"))
+							{
+								text2 += "\\";
+							}
+							this.Zip.Options.Recurse = true;
+							this.Zip.AddFiles(text2 + "*.*", FileAttributes.ReadOnly | FileAttributes.System | FileAttributes.Archive | FileAttributes.Normal);
 						}
-						this.Zip.Options.Recurse = true;
-						this.Zip.AddFiles(text2 + "*.*", FileAttributes.ReadOnly | FileAttributes.System | FileAttributes.Archive | FileAttributes.Normal);
 					}
-				}
-				catch (Exception)
-				{
-				}
-				try
-				{
-					if (File.Exists(text + listViewItem.Text))
+					catch (Exception ex)
 					{
-						string text3 = text + listViewItem.Text;
-						this.Zip.BaseDir = Path.GetDirectoryName(text3);
-						this.Zip.Options.StorePath = ComponentAce.Compression.Archiver.StorePathMode.RelativePath;
-						this.Zip.Options.Recurse = false;
-						this.Zip.AddFiles(text3, FileAttributes.ReadOnly | FileAttributes.System | FileAttributes.Archive | FileAttributes.Normal);
+						MessageBox.Show(this, ex.Message, "xExplorer", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					}
+					try
+					{
+						if (File.Exists(text + listViewItem.Text))
+						{
+							string text3 = text + listViewItem.Text;
+							this.Zip.BaseDir = Path.GetDirectoryName(text3);
+							this.Zip.Options.StorePath = ComponentAce.Compression.Archiver.StorePathMode.RelativePath;
+							this.Zip.Options.Recurse = false;
+							this.Zip.AddFiles(text3, FileAttributes.ReadOnly | FileAttributes.System | FileAttributes.Archive | FileAttributes.Normal);
+						}
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show(this, ex.Message, "xExplorer", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
-				catch (Exception)
-				{
-				}
+				this.Zip.CloseArchive();
 			}
-			this.Zip.CloseArchive();
+			catch (Exception ex)
+			{
+				MessageBox.Show(this, ex.Message, "xExplorer", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
 			if (isLeft)
 			{
 				this.ProgressLeft1.Visible = false;

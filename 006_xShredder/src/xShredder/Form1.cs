@@ -212,7 +212,8 @@ namespace xShredder
 
             if (!Directory.Exists(SourceDir))
             {
-                Directory.CreateDirectory(SourceDir);
+                lv.Items.Clear();
+                return;
             }
             lv.BeginUpdate();
 
@@ -372,11 +373,6 @@ namespace xShredder
             else
             {
                 this.UpRight1.Enabled = false;
-            }
-
-            if (!Directory.Exists(lblRight1.Text))
-            {
-                Directory.CreateDirectory(lblRight1.Text);
             }
 
             if (!Directory.Exists(lblRight1.Text))
@@ -576,11 +572,6 @@ namespace xShredder
             else
             {
                 this.UpLeft1.Enabled = false;
-            }
-
-            if (!Directory.Exists(lblleft1.Text))
-            {
-                Directory.CreateDirectory(lblleft1.Text);
             }
 
             if (!Directory.Exists(lblleft1.Text))
@@ -992,6 +983,7 @@ namespace xShredder
                     else
                     {
                         btnCopyRight1.Enabled = false;
+                        mnuCopyRight1.Enabled = false;
                         Cut2.Enabled = false;
                         btnCut2.Enabled = false;
                     }
@@ -1047,6 +1039,7 @@ namespace xShredder
                     else
                     {
                         btnCopyLeft1.Enabled = false;
+                        mnuCopyLinks1.Enabled = false;
                         Cut1.Enabled = false;
                         btnCut1.Enabled = false;
                     }
