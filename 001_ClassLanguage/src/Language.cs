@@ -52,8 +52,7 @@ namespace Class_Language
 
         private string Français(int Text_to_Convert)
         {
-            int counter = Text_to_Convert;
-            switch (counter)
+            switch (Text_to_Convert)
             {
                 case 1: return "Réessayer";
                 case 2: return "Annuler";
@@ -417,8 +416,7 @@ namespace Class_Language
 
         private string English(int Text_to_Convert)
         {
-            int counter = Text_to_Convert;
-            switch (counter)
+            switch (Text_to_Convert)
             {
                 case 1: return "Retry";
                 case 2: return "Cancel";
@@ -781,8 +779,7 @@ namespace Class_Language
 
         private string Deutsch(int Text_to_Convert)
         {
-            int counter = Text_to_Convert;
-            switch (counter)
+            switch (Text_to_Convert)
             {
                 case 1: return "Wiederholen";
                 case 2: return "Abbrechen";
