@@ -143,8 +143,7 @@ namespace DefragApi
             LARGE_INTEGER StartingVcn;
             public static STARTING_VCN_INPUT_BUFFER CreateInstance()
             {
-                STARTING_VCN_INPUT_BUFFER foo = new STARTING_VCN_INPUT_BUFFER();
-                return foo;
+                return new STARTING_VCN_INPUT_BUFFER();
             }
         }
         [StructLayout(LayoutKind.Sequential)]
@@ -153,8 +152,7 @@ namespace DefragApi
             LARGE_INTEGER StartingLcn;
             public static STARTING_LCN_INPUT_BUFFER CreateInstance()
             {
-                STARTING_LCN_INPUT_BUFFER foo = new STARTING_LCN_INPUT_BUFFER();
-                return foo;
+                return new STARTING_LCN_INPUT_BUFFER();
             }
         }
         [StructLayout(LayoutKind.Sequential)]
@@ -1002,8 +1000,7 @@ namespace DefragApi
         public static int OpenVolume(String Volume)
         {
 
-            int hVolume = CreateFileW("\\\\.\\" + Volume, GENERIC_READ, 3, 0, 3, 0, 0);
-            return hVolume;
+            return CreateFileW("\\\\.\\" + Volume, GENERIC_READ, 3, 0, 3, 0, 0);
 
         }
 
