@@ -742,7 +742,7 @@ namespace DefragApi
                     }
                     while (i == ERROR_INVALID_PARAMETER | i == ERROR_ACCESS_DENIED);
                 }
-                dirNames = (System.IO.DirectoryInfo[])root.GetDirectories();
+                dirNames = root.GetDirectories();
                 foreach (System.IO.DirectoryInfo dirName in dirNames)
                 {
                     if (StopDefrag)
@@ -1020,7 +1020,7 @@ namespace DefragApi
             int MaxValue;
             if (Map.BitmapSize.LowDWORD / 8 < 4096)
             {
-                MaxValue = (int)Map.BitmapSize.LowDWORD;
+                MaxValue = Map.BitmapSize.LowDWORD;
             }
             else
             {
@@ -1034,7 +1034,7 @@ namespace DefragApi
                 LCN = 0;
                 nClustersFree = 0;
             }
-            for (int i = 0; i <= (int)(MaxValue - 1); i++)
+            for (int i = 0; i <= MaxValue - 1; i++)
             {
                 if ((Map.Buffer[i / 8] & bit[i % 8]) == bit[i % 8])
                 {
@@ -1110,7 +1110,7 @@ namespace DefragApi
                 LastError = Marshal.GetLastWin32Error();
                 if (VolumeSize == 0)
                 {
-                    VolumeSize = (int)vBitmap.BitmapSize.LowDWORD;
+                    VolumeSize = vBitmap.BitmapSize.LowDWORD;
                 }
                 Results.AddRange(ProcessBitmap(vBitmap, ref nLCN, ref nFree));
                 StartingLCN.LowDWORD = StartingLCN.LowDWORD + 32768;
