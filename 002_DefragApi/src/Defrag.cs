@@ -442,9 +442,9 @@ namespace DefragApi
             try
             {
                 Int64 siz = fsize;
-                byte[] array = new byte[0x10000];
+                byte[] buffer = new byte[0x10000];
                 Random rnd = new Random(0x10000);
-                rnd.NextBytes(array);
+                rnd.NextBytes(buffer);
                 FileOptions FileOption = System.IO.FileOptions.WriteThrough | System.IO.FileOptions.RandomAccess | System.IO.FileOptions.SequentialScan;
                 fileStream = new FileStream(filename + "MFT" + fNumber.ToString(CultureInfo.CurrentCulture), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite, 0x10000, FileOption);
                 while (siz > 0)
@@ -458,8 +458,8 @@ namespace DefragApi
                     {
                         siz = Drive.AvailableFreeSpace;
                     }
-                    int count = (siz > array.Length) ? array.Length : ((int)siz);
-                    fileStream.Write(array, 0, count);
+                    int count = (siz > buffer.Length) ? buffer.Length : ((int)siz);
+                    fileStream.Write(buffer, 0, count);
                     siz -= count;
                     prg.Value = Convert.ToInt32(ProzentSatz(fsize, fileStream.Position), CultureInfo.CurrentCulture);
                     infolbl.Text = "MFT:\nMFT " + filename + "MFT" + fNumber.ToString(CultureInfo.CurrentCulture) + "\n\n" + Switch_to_fileSize(fsize) + "  " +
@@ -672,11 +672,11 @@ namespace DefragApi
         public static void RemoveTemps(System.IO.DirectoryInfo root)
         {
             string[] Filez = System.IO.Directory.GetFiles(root.FullName, "*.*");
-            foreach (string ex in Filez)
+            foreach (string file in Filez)
             {
                 try
                 {
-                    var temp = new FileStream(ex, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.Read | System.IO.FileShare.Write | System.IO.FileShare.Delete, 4096, System.IO.FileOptions.DeleteOnClose);
+                    var temp = new FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.Read | System.IO.FileShare.Write | System.IO.FileShare.Delete, 4096, System.IO.FileOptions.DeleteOnClose);
                     temp.SetLength(0L);
                     temp.Flush();
                     temp.Close();
@@ -844,7 +844,7 @@ namespace DefragApi
                                 fStartingVCN.LowDWORD = 0;
                                 fStartingVCN.HighDWORD = 0;
 
-                                for (int index2 = 0; index2 < File.ExtentsCount; index2++)
+                                for (int extentIndex = 0; extentIndex < File.ExtentsCount; extentIndex++)
                                 {
                                     // Process windows messages during what can be a time consuming process
                                     Application.DoEvents();
@@ -856,11 +856,11 @@ namespace DefragApi
                                         break;
                                     }
 
-                                    AmountClusters = File.Extents[index2].NextVcn.LowDWORD - fStartingVCN.LowDWORD;
+                                    AmountClusters = File.Extents[extentIndex].NextVcn.LowDWORD - fStartingVCN.LowDWORD;
 
                                     try
                                     {
-                                        statusProgress.Value = ProzentSatz(File.ExtentsCount, index2);
+                                        statusProgress.Value = ProzentSatz(File.ExtentsCount, extentIndex);
                                     }
                                     catch (Exception) { }
                                     Application.DoEvents();
@@ -875,7 +875,7 @@ namespace DefragApi
 
 
                                     // Fix the starting point for subsequent Moves
-                                    fStartingVCN = File.Extents[index2].NextVcn;
+                                    fStartingVCN = File.Extents[extentIndex].NextVcn;
                                     myFreeLCN.LowDWORD = myFreeLCN.LowDWORD + AmountClusters;
                                 }
                                 break;
@@ -930,7 +930,7 @@ namespace DefragApi
                                 fStartingVCN.LowDWORD = 0;
                                 fStartingVCN.HighDWORD = 0;
 
-                                for (int index2 = 0; index2 < File.ExtentsCount; index2++)
+                                for (int extentIndex = 0; extentIndex < File.ExtentsCount; extentIndex++)
                                 {
                                     // Process windows messages during what can be a time consuming process
                                     Application.DoEvents();
@@ -942,11 +942,11 @@ namespace DefragApi
                                         break;
                                     }
 
-                                    AmountClusters = File.Extents[index2].NextVcn.LowDWORD - fStartingVCN.LowDWORD;
+                                    AmountClusters = File.Extents[extentIndex].NextVcn.LowDWORD - fStartingVCN.LowDWORD;
 
                                     try
                                     {
-                                        statusProgress.Value = ProzentSatz(File.ExtentsCount, index2);
+                                        statusProgress.Value = ProzentSatz(File.ExtentsCount, extentIndex);
                                     }
                                     catch (Exception) { }
                                     Application.DoEvents();
@@ -959,7 +959,7 @@ namespace DefragApi
 
 
                                     // Fix the starting point for subsequent Moves
-                                    fStartingVCN = File.Extents[index2].NextVcn;
+                                    fStartingVCN = File.Extents[extentIndex].NextVcn;
                                     myFreeLCN.LowDWORD = myFreeLCN.LowDWORD + AmountClusters;
                                 }
                                 break;
