@@ -36,7 +36,7 @@ namespace DefragApi
         private const Int64 Byte_4096 = 4096;
         private const Int64 Byte_8192 = 8192;
         private const Int64 Byte_16384 = 16384;
-        private const Int64 Byte_327684 = 32768;
+        private const Int64 Byte_32768 = 32768;
         private const Int64 Byte_65536 = 65536;
 
         private const Int64 MB_1 = 1048576;
@@ -559,9 +559,9 @@ namespace DefragApi
                         }
                         break;
                     case 9:
-                        if (Drive.AvailableFreeSpace > Byte_327684)
+                        if (Drive.AvailableFreeSpace > Byte_32768)
                         {
-                            bSize = Byte_327684;
+                            bSize = Byte_32768;
                         }
                         break;
                     case 10:
