@@ -232,7 +232,7 @@ namespace DefragApi
             LARGE_INTEGER StartingVCN = new LARGE_INTEGER();
             int BytesReturned = 0;
             int LastError = 0;
-            int hFile = CreateFileW(File, DELETE | FILE_READ_ACCESS, 3, 0, 3, 0, 0);
+            int hFile = CreateFileW(File, DELETE | FILE_READ_ACCESS, FILE_SHARE_READ | FILE_SHARE_WRITE, 0, OPEN_EXISTING, 0, 0);
             fileBitmap.File = File;
             if (hFile == Error_Invalid_Handle)
             {
@@ -812,7 +812,7 @@ namespace DefragApi
 
                 if (CheckIsFragmentet && File.ExtentsCount > 1)
                 {
-                    int fmHandle = CreateFileW(szFileName, GENERIC_READ, 3, 0, 3, 0, 0);
+                    int fmHandle = CreateFileW(szFileName, GENERIC_READ, FILE_SHARE_READ | FILE_SHARE_WRITE, 0, OPEN_EXISTING, 0, 0);
                     if ((fmHandle) == Error_Invalid_Handle)
                         {
                             result = Error_Invalid_Handle;
@@ -899,7 +899,7 @@ namespace DefragApi
                         MoveFile(szFileName, dir + Path.GetFileName(szFileName));
                         MoveFile(dir + Path.GetFileName(szFileName), szFileName);
                     }
-                    int fmHandle = CreateFileW(szFileName, GENERIC_READ, 3, 0, 3, 0, 0);
+                    int fmHandle = CreateFileW(szFileName, GENERIC_READ, FILE_SHARE_READ | FILE_SHARE_WRITE, 0, OPEN_EXISTING, 0, 0);
                     if (fmHandle == Error_Invalid_Handle)
                         {
                             result = Error_Invalid_Handle;
@@ -1000,7 +1000,7 @@ namespace DefragApi
         public static int OpenVolume(String Volume)
         {
 
-            return CreateFileW("\\\\.\\" + Volume, GENERIC_READ, 3, 0, 3, 0, 0);
+            return CreateFileW("\\\\.\\" + Volume, GENERIC_READ, FILE_SHARE_READ | FILE_SHARE_WRITE, 0, OPEN_EXISTING, 0, 0);
 
         }
 
