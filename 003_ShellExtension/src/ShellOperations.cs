@@ -144,9 +144,9 @@ namespace ShellExtension
 			/// </summary>
 			/// <param name="SourceFiles">Quelle</param>
 			/// <param name="Destination">Ziel</param>
-			/// <param name="FileFlags">Flag</param>
+			/// <param name="FileOperation">FO_COPY oder FO_MOVE</param>
 			/// <param name="Hwnd">Ausführende Form</param>
-			public void CopyAndMoveTo(string[] SourceFiles, string Destination, int FileFlags, IntPtr Hwnd)
+			public void CopyAndMoveTo(string[] SourceFiles, string Destination, int FileOperation, IntPtr Hwnd)
 			{
 				string tmpswap = "";
 				string tmpzeichen = "\0";
@@ -159,9 +159,9 @@ namespace ShellExtension
 					SHFILEOPSTRUCT fileop = new SHFILEOPSTRUCT();				
 					fileop.hwnd = Hwnd; 
 					
-					fileop.wFunc = FileFlags;
+					fileop.wFunc = FileOperation;
 					fileop.pFrom = tmpswap;
-					if (FileFlags != 3) 
+					if (FileOperation != 3) 
 						fileop.pTo = Destination;
 					
 					fileop.fFlags = 0;
