@@ -161,7 +161,7 @@ namespace ShellExtension
 					
 					fileop.wFunc = FileOperation;
 					fileop.pFrom = tmpswap;
-					if (FileOperation != 3) 
+					if (FileOperation != FO_DELETE) 
 						fileop.pTo = Destination;
 					
 					fileop.fFlags = 0;
@@ -189,7 +189,7 @@ namespace ShellExtension
 				SHFILEOPSTRUCT fileop = new SHFILEOPSTRUCT();				
 				fileop.hwnd = Hwnd; 
 				
-				fileop.wFunc = 3;
+				fileop.wFunc = FO_DELETE;
 				fileop.pFrom = tmpswap;
 				fileop.fFlags = (short)FileFlags;				
 				if (SHFileOperation(ref fileop) != 0 || fileop.fAnyOperationsAborted) return;
