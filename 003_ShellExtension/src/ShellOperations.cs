@@ -65,8 +65,7 @@ namespace ShellExtension
 			/// <param name="FileName"></param>
 			public void OpenFileinExplorer(string FileName)
 			{
-				string argument = FileName;
-				System.Diagnostics.Process.Start("explorer.exe", string.Format("/e,/select,\"{0}\"", argument)); 
+				System.Diagnostics.Process.Start("explorer.exe", string.Format("/e,/select,\"{0}\"", FileName)); 
 
 			}
 
