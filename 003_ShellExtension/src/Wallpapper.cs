@@ -45,7 +45,7 @@ namespace ShellExtension
 			int destWidth = (int)(sourceWidth * nPercent);
 			int destHeight = (int)(sourceHeight * nPercent);
 			Bitmap b = new Bitmap(destWidth, destHeight);
-			Graphics g = Graphics.FromImage((Image)b);
+			Graphics g = Graphics.FromImage(b);
 			g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 			
 			g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
@@ -57,7 +57,7 @@ namespace ShellExtension
 	
 			g.Dispose();
 			
-			return (Image)b;
+			return b;
 		}
 		
 		public enum SetWallpapperStyle : int
