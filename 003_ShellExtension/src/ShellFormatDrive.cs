@@ -9,12 +9,12 @@ namespace ShellExtension
 	{
 		public enum SHFormatFlags : uint
 		{
-			SHFMT_ID_DEFAULT = (uint)0xFFFF,
-			SHFMT_OPT_FULL = (uint)0x0001,
-			SHFMT_OPT_SYSONLY = (uint)0x0002,
-			SHFMT_ERROR = (uint)0xFFFFFFFF,
-			SHFMT_CANCEL = (uint)0xFFFFFFFE,
-			SHFMT_NOFORMAT = (uint)0xFFFFFFFD
+			SHFMT_ID_DEFAULT = 0xFFFF,
+			SHFMT_OPT_FULL = 0x0001,
+			SHFMT_OPT_SYSONLY = 0x0002,
+			SHFMT_ERROR = 0xFFFFFFFF,
+			SHFMT_CANCEL = 0xFFFFFFFE,
+			SHFMT_NOFORMAT = 0xFFFFFFFD
 		}
 
 		[DllImport("shell32.dll", EntryPoint = "SHFormatDrive")]
