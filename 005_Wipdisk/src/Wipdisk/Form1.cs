@@ -177,7 +177,7 @@ namespace Wipdisk
                         sizeUsed = fileInfo.Length;
 
                     }
-                    Int64 sizeMax = (Int64)(disk.AvailableFreeSpace * trackBar1.Value / 100);
+                    Int64 sizeMax = disk.AvailableFreeSpace * trackBar1.Value / 100;
 
 
                     lResult = sizeMax - sizeUsed;
@@ -211,7 +211,7 @@ namespace Wipdisk
                     // Errechnet Freien Speicher da xShredder wieder gelöscht wird
                     DriveInfo disk_np = new System.IO.DriveInfo(disk.Name);
 
-                    Int64 sizeMax = (Int64)(disk_np.AvailableFreeSpace * trackBar1.Value / 100);
+                    Int64 sizeMax = disk_np.AvailableFreeSpace * trackBar1.Value / 100;
                     
                     lResult = sizeMax;
 
