@@ -658,10 +658,8 @@ namespace xShredder
                 if (System.IO.File.Exists(fileName))
                 {
                     string[] myzeilen = System.IO.File.ReadAllLines(fileName);
-                    string[] array = myzeilen;
-                    for (int i = 0; i < array.Length; i++)
+                    foreach (string s in myzeilen)
                     {
-                        string s = array[i];
                         if (s.ToLower() == forFolder.ToLower())
                         {
                             isFound = true;
@@ -694,10 +692,8 @@ namespace xShredder
                 System.Windows.Forms.ToolStripMenuItem myClickedItem = (System.Windows.Forms.ToolStripMenuItem)sender;
                 string[] myzeilen = System.IO.File.ReadAllLines(this.WorkDir + "xExplorer.Favorites");
                 System.Windows.Forms.ListBox items = new System.Windows.Forms.ListBox();
-                string[] array = myzeilen;
-                for (int i = 0; i < array.Length; i++)
+                foreach (string s in myzeilen)
                 {
-                    string s = array[i];
                     if (s.ToLower() != myClickedItem.Name.ToLower())
                     {
                         items.Items.Add(s);
@@ -729,10 +725,8 @@ namespace xShredder
                 {
                     string[] myzeilen = System.IO.File.ReadAllLines(fileName);
                     System.Array.Sort(myzeilen);
-                    string[] array = myzeilen;
-                    for (int i = 0; i < array.Length; i++)
+                    foreach (string s in myzeilen)
                     {
-                        string s = array[i];
                         if (System.IO.Directory.Exists(s))
                         {
                             System.Windows.Forms.ToolStripMenuItem mymnu = new System.Windows.Forms.ToolStripMenuItem();
