@@ -304,7 +304,7 @@ namespace xShredder
                 Sourcepath += "\\";
             }
             string destPath = this.lblRight1.Text;
-            this.Fileoperation(this.lvLinks1, 2, Sourcepath, destPath);
+            this.Fileoperation(this.lvLinks1, ShellExtension.ShellOperations.FO_COPY, Sourcepath, destPath);
         }
 
         private void btnCopyRight1_Click(object sender, System.EventArgs e)
@@ -315,7 +315,7 @@ namespace xShredder
                 Sourcepath += "\\";
             }
             string destPath = this.lblleft1.Text;
-            this.Fileoperation(this.lvRechts1, 2, Sourcepath, destPath);
+            this.Fileoperation(this.lvRechts1, ShellExtension.ShellOperations.FO_COPY, Sourcepath, destPath);
         }
 
         private void btnCut1_Click(object sender, System.EventArgs e)
@@ -326,7 +326,7 @@ namespace xShredder
                 Sourcepath += "\\";
             }
             string destPath = this.lblRight1.Text;
-            this.Fileoperation(this.lvLinks1, 1, Sourcepath, destPath);
+            this.Fileoperation(this.lvLinks1, ShellExtension.ShellOperations.FO_MOVE, Sourcepath, destPath);
         }
 
         private void btnCut2_Click(object sender, System.EventArgs e)
@@ -337,7 +337,7 @@ namespace xShredder
                 Sourcepath += "\\";
             }
             string destPath = this.lblleft1.Text;
-            this.Fileoperation(this.lvRechts1, 1, Sourcepath, destPath);
+            this.Fileoperation(this.lvRechts1, ShellExtension.ShellOperations.FO_MOVE, Sourcepath, destPath);
         }
 
         private void DeleteInTotrash(System.Windows.Forms.ListView lv, string SouceDir, int Modus)
