@@ -40,17 +40,17 @@ namespace xShredder
                 System.IO.FileInfo finfo = new System.IO.FileInfo(e.FullPath);
                 if (finfo.Exists)
                 {
-                    System.Windows.Forms.ListViewItem it2 = new System.Windows.Forms.ListViewItem();
-                    this.SetImageListLv(finfo.FullName, this.ShellLinks1, it2);
-                    this.SetImageListLv(finfo.FullName, this.ShellLinks2, it2);
-                    it2.Text = finfo.Name;
-                    it2.SubItems.Add(ImageInfos.TypeName(finfo.FullName));
-                    it2.SubItems.Add(fShrdder.Switch_to_fileSize(finfo.Length));
-                    it2.SubItems.Add(fShrdder.Format_FileAttrib(finfo));
-                    it2.ForeColor = System.Drawing.Color.Blue;
-                    it2.SubItems.Add(finfo.CreationTime.ToString() + "  -  " + finfo.LastAccessTime.ToString());
-                    this.lvLinks1.Groups[Lng.Load_Language(this.Sprache, 63)].Items.Add(it2);
-                    this.lvLinks1.Items.Add(it2);
+                    System.Windows.Forms.ListViewItem it = new System.Windows.Forms.ListViewItem();
+                    this.SetImageListLv(finfo.FullName, this.ShellLinks1, it);
+                    this.SetImageListLv(finfo.FullName, this.ShellLinks2, it);
+                    it.Text = finfo.Name;
+                    it.SubItems.Add(ImageInfos.TypeName(finfo.FullName));
+                    it.SubItems.Add(fShrdder.Switch_to_fileSize(finfo.Length));
+                    it.SubItems.Add(fShrdder.Format_FileAttrib(finfo));
+                    it.ForeColor = System.Drawing.Color.Blue;
+                    it.SubItems.Add(finfo.CreationTime.ToString() + "  -  " + finfo.LastAccessTime.ToString());
+                    this.lvLinks1.Groups[Lng.Load_Language(this.Sprache, 63)].Items.Add(it);
+                    this.lvLinks1.Items.Add(it);
                 }
             }
             long AllSizeFolder = 0L;
@@ -99,17 +99,17 @@ namespace xShredder
                 System.IO.FileInfo finfo = new System.IO.FileInfo(e.FullPath);
                 if (finfo.Exists)
                 {
-                    System.Windows.Forms.ListViewItem it2 = new System.Windows.Forms.ListViewItem();
-                    this.SetImageListLv(finfo.FullName, this.ShellRechts1, it2);
-                    this.SetImageListLv(finfo.FullName, this.ShellRechts2, it2);
-                    it2.Text = finfo.Name;
-                    it2.SubItems.Add(ImageInfos.TypeName(finfo.FullName));
-                    it2.SubItems.Add(fShrdder.Switch_to_fileSize(finfo.Length));
-                    it2.SubItems.Add(fShrdder.Format_FileAttrib(finfo));
-                    it2.ForeColor = System.Drawing.Color.Blue;
-                    it2.SubItems.Add(finfo.CreationTime.ToString() + "  -  " + finfo.LastAccessTime.ToString());
-                    this.lvRechts1.Groups[Lng.Load_Language(this.Sprache, 63)].Items.Add(it2);
-                    this.lvRechts1.Items.Add(it2);
+                    System.Windows.Forms.ListViewItem it = new System.Windows.Forms.ListViewItem();
+                    this.SetImageListLv(finfo.FullName, this.ShellRechts1, it);
+                    this.SetImageListLv(finfo.FullName, this.ShellRechts2, it);
+                    it.Text = finfo.Name;
+                    it.SubItems.Add(ImageInfos.TypeName(finfo.FullName));
+                    it.SubItems.Add(fShrdder.Switch_to_fileSize(finfo.Length));
+                    it.SubItems.Add(fShrdder.Format_FileAttrib(finfo));
+                    it.ForeColor = System.Drawing.Color.Blue;
+                    it.SubItems.Add(finfo.CreationTime.ToString() + "  -  " + finfo.LastAccessTime.ToString());
+                    this.lvRechts1.Groups[Lng.Load_Language(this.Sprache, 63)].Items.Add(it);
+                    this.lvRechts1.Items.Add(it);
                 }
             }
             long AllSizeFolder = 0L;
@@ -223,13 +223,13 @@ namespace xShredder
                 }
             }
             long AllSizeFolder = 0L;
-            foreach (System.Windows.Forms.ListViewItem currentLi2 in this.lvLinks1.Items)
+            foreach (System.Windows.Forms.ListViewItem currentLi in this.lvLinks1.Items)
             {
-                if (System.IO.File.Exists(MyPath + currentLi2.Text))
+                if (System.IO.File.Exists(MyPath + currentLi.Text))
                 {
                     try
                     {
-                        System.IO.FileInfo myfinfo = new System.IO.FileInfo(MyPath + currentLi2.Text);
+                        System.IO.FileInfo myfinfo = new System.IO.FileInfo(MyPath + currentLi.Text);
                         AllSizeFolder += myfinfo.Length;
                     }
                     catch (System.Exception)
@@ -258,13 +258,13 @@ namespace xShredder
                 }
             }
             long AllSizeFolder = 0L;
-            foreach (System.Windows.Forms.ListViewItem currentLi2 in this.lvRechts1.Items)
+            foreach (System.Windows.Forms.ListViewItem currentLi in this.lvRechts1.Items)
             {
-                if (System.IO.File.Exists(MyPath + currentLi2.Text))
+                if (System.IO.File.Exists(MyPath + currentLi.Text))
                 {
                     try
                     {
-                        System.IO.FileInfo myfinfo = new System.IO.FileInfo(MyPath + currentLi2.Text);
+                        System.IO.FileInfo myfinfo = new System.IO.FileInfo(MyPath + currentLi.Text);
                         AllSizeFolder += myfinfo.Length;
                     }
                     catch (System.Exception)
@@ -581,16 +581,16 @@ namespace xShredder
                     }
                     if (!Trash.CheckIsExistsLvItem(dir + currentLi.Text))
                     {
-                        System.Windows.Forms.ListViewItem it2 = new System.Windows.Forms.ListViewItem();
-                        Trash.SetImageListLv(finfo.FullName, it2);
-                        it2.Checked = true;
-                        it2.Text = finfo.Name;
-                        it2.SubItems.Add(ImageInfos.TypeName(finfo.FullName));
-                        it2.SubItems.Add(fShrdder.Switch_to_fileSize(finfo.Length));
-                        it2.SubItems.Add(fShrdder.Format_FileAttrib(finfo));
-                        it2.SubItems.Add(dir);
-                        Trash.listView1.Groups[finfo.DirectoryName].Items.Add(it2);
-                        Trash.listView1.Items.Add(it2);
+                        System.Windows.Forms.ListViewItem it = new System.Windows.Forms.ListViewItem();
+                        Trash.SetImageListLv(finfo.FullName, it);
+                        it.Checked = true;
+                        it.Text = finfo.Name;
+                        it.SubItems.Add(ImageInfos.TypeName(finfo.FullName));
+                        it.SubItems.Add(fShrdder.Switch_to_fileSize(finfo.Length));
+                        it.SubItems.Add(fShrdder.Format_FileAttrib(finfo));
+                        it.SubItems.Add(dir);
+                        Trash.listView1.Groups[finfo.DirectoryName].Items.Add(it);
+                        Trash.listView1.Items.Add(it);
                     }
                 }
             }
