@@ -9,10 +9,10 @@ namespace xShredder
 	{
 		private void AllFolder1_Click(object sender, EventArgs e)
 		{
-			string text = this.lblleft1.Text;
-			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
+			string dir = this.lblleft1.Text;
+			if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				text += "\\";
+				dir += "\\";
 			}
 			foreach (ListViewItem item in this.lvLinks1.Items)
 			{
@@ -20,7 +20,7 @@ namespace xShredder
 			}
 			foreach (ListViewItem listViewItem in this.lvLinks1.Items)
 			{
-				if (Directory.Exists(text + listViewItem.Text))
+				if (Directory.Exists(dir + listViewItem.Text))
 				{
 					listViewItem.Selected = true;
 					listViewItem.EnsureVisible();
@@ -30,10 +30,10 @@ namespace xShredder
 
 		private void AllFolder2_Click(object sender, EventArgs e)
 		{
-			string text = this.lblRight1.Text;
-			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
+			string dir = this.lblRight1.Text;
+			if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				text += "\\";
+				dir += "\\";
 			}
 			foreach (ListViewItem item in this.lvRechts1.Items)
 			{
@@ -41,7 +41,7 @@ namespace xShredder
 			}
 			foreach (ListViewItem listViewItem in this.lvRechts1.Items)
 			{
-				if (Directory.Exists(text + listViewItem.Text))
+				if (Directory.Exists(dir + listViewItem.Text))
 				{
 					listViewItem.Selected = true;
 					listViewItem.EnsureVisible();
@@ -51,10 +51,10 @@ namespace xShredder
 
 		private void AllFiles1_Click(object sender, EventArgs e)
 		{
-			string text = this.lblleft1.Text;
-			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
+			string dir = this.lblleft1.Text;
+			if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				text += "\\";
+				dir += "\\";
 			}
 			foreach (ListViewItem item in this.lvLinks1.Items)
 			{
@@ -62,7 +62,7 @@ namespace xShredder
 			}
 			foreach (ListViewItem listViewItem in this.lvLinks1.Items)
 			{
-				if (File.Exists(text + listViewItem.Text))
+				if (File.Exists(dir + listViewItem.Text))
 				{
 					listViewItem.Selected = true;
 					listViewItem.EnsureVisible();
@@ -72,10 +72,10 @@ namespace xShredder
 
 		private void AllFiles2_Click(object sender, EventArgs e)
 		{
-			string text = this.lblRight1.Text;
-			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
+			string dir = this.lblRight1.Text;
+			if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				text += "\\";
+				dir += "\\";
 			}
 			foreach (ListViewItem item in this.lvRechts1.Items)
 			{
@@ -83,7 +83,7 @@ namespace xShredder
 			}
 			foreach (ListViewItem listViewItem in this.lvRechts1.Items)
 			{
-				if (File.Exists(text + listViewItem.Text))
+				if (File.Exists(dir + listViewItem.Text))
 				{
 					listViewItem.Selected = true;
 					listViewItem.EnsureVisible();
@@ -125,16 +125,16 @@ namespace xShredder
 
 		private void FeExtLinks1_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			string text = this.lblleft1.Text;
-			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
+			string dir = this.lblleft1.Text;
+			if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				text += "\\";
+				dir += "\\";
 			}
 			if (!this.FeExtLinks1.SelectedItem.ToString().Contains("*.*"))
 			{
 				foreach (ListViewItem item in this.lvLinks1.Items)
 				{
-					if (File.Exists(text + item.Text) && Path.GetExtension(item.Text).ToLower() == this.FeExtLinks1.SelectedItem.ToString())
+					if (File.Exists(dir + item.Text) && Path.GetExtension(item.Text).ToLower() == this.FeExtLinks1.SelectedItem.ToString())
 					{
 						item.Selected = true;
 						item.EnsureVisible();
@@ -142,25 +142,25 @@ namespace xShredder
 				}
 				return;
 			}
-			foreach (ListViewItem item2 in this.lvLinks1.Items)
+			foreach (ListViewItem item in this.lvLinks1.Items)
 			{
-				item2.Selected = true;
-				item2.EnsureVisible();
+				item.Selected = true;
+				item.EnsureVisible();
 			}
 		}
 
 		private void FExtRechts1_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			string text = this.lblRight1.Text;
-			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
+			string dir = this.lblRight1.Text;
+			if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				text += "\\";
+				dir += "\\";
 			}
 			if (!this.FExtRechts1.SelectedItem.ToString().Contains("*.*"))
 			{
 				foreach (ListViewItem item in this.lvRechts1.Items)
 				{
-					if (File.Exists(text + item.Text) && Path.GetExtension(item.Text).ToLower() == this.FExtRechts1.SelectedItem.ToString())
+					if (File.Exists(dir + item.Text) && Path.GetExtension(item.Text).ToLower() == this.FExtRechts1.SelectedItem.ToString())
 					{
 						item.Selected = true;
 						item.EnsureVisible();
@@ -168,10 +168,10 @@ namespace xShredder
 				}
 				return;
 			}
-			foreach (ListViewItem item2 in this.lvRechts1.Items)
+			foreach (ListViewItem item in this.lvRechts1.Items)
 			{
-				item2.Selected = true;
-				item2.EnsureVisible();
+				item.Selected = true;
+				item.EnsureVisible();
 			}
 		}
 
