@@ -253,12 +253,12 @@ namespace xShredder
 			this.Zip.CompressionLevel = ComponentAce.Compression.Archiver.CompressionLevel.Max;
 			this.Zip.FileName = Destfile;
 			this.Zip.BaseDir = BaseDir;
-			string text = BaseDir;
-			if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
+			string dir = BaseDir;
+			if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				text += "\\";
+				dir += "\\";
 			}
-			long num = 0L;
+			long done = 0L;
 			try
 			{
 				if (File.Exists(this.Zip.FileName))
@@ -284,29 +284,29 @@ namespace xShredder
 					{
 						break;
 					}
-					num++;
+					done++;
 					if (isLeft)
 					{
-						this.ProgressLeft1.Value = this.fShrdder.ProzentSatz((long)lv.SelectedItems.Count, num);
+						this.ProgressLeft1.Value = this.fShrdder.ProzentSatz((long)lv.SelectedItems.Count, done);
 					}
 					else
 					{
-						this.ProgressRight1.Value = this.fShrdder.ProzentSatz((long)lv.SelectedItems.Count, num);
+						this.ProgressRight1.Value = this.fShrdder.ProzentSatz((long)lv.SelectedItems.Count, done);
 					}
 					this.Zip.Options.Recurse = false;
 					try
 					{
-						if (Directory.Exists(text + listViewItem.Text))
+						if (Directory.Exists(dir + listViewItem.Text))
 						{
-							this.Zip.BaseDir = Path.GetDirectoryName(text + listViewItem.Text);
+							this.Zip.BaseDir = Path.GetDirectoryName(dir + listViewItem.Text);
 							this.Zip.Options.StorePath = ComponentAce.Compression.Archiver.StorePathMode.RelativePath;
-							string text2 = text + listViewItem.Text;
-							if (!text2.EndsWith("\\"))
+							string folder = dir + listViewItem.Text;
+							if (!folder.EndsWith("\\"))
 							{
-								text2 += "\\";
+								folder += "\\";
 							}
 							this.Zip.Options.Recurse = true;
-							this.Zip.AddFiles(text2 + "*.*", FileAttributes.ReadOnly | FileAttributes.System | FileAttributes.Archive | FileAttributes.Normal);
+							this.Zip.AddFiles(folder + "*.*", FileAttributes.ReadOnly | FileAttributes.System | FileAttributes.Archive | FileAttributes.Normal);
 						}
 					}
 					catch (Exception ex)
@@ -315,13 +315,13 @@ namespace xShredder
 					}
 					try
 					{
-						if (File.Exists(text + listViewItem.Text))
+						if (File.Exists(dir + listViewItem.Text))
 						{
-							string text3 = text + listViewItem.Text;
-							this.Zip.BaseDir = Path.GetDirectoryName(text3);
+							string file = dir + listViewItem.Text;
+							this.Zip.BaseDir = Path.GetDirectoryName(file);
 							this.Zip.Options.StorePath = ComponentAce.Compression.Archiver.StorePathMode.RelativePath;
 							this.Zip.Options.Recurse = false;
-							this.Zip.AddFiles(text3, FileAttributes.ReadOnly | FileAttributes.System | FileAttributes.Archive | FileAttributes.Normal);
+							this.Zip.AddFiles(file, FileAttributes.ReadOnly | FileAttributes.System | FileAttributes.Archive | FileAttributes.Normal);
 						}
 					}
 					catch (Exception ex)
@@ -353,26 +353,26 @@ namespace xShredder
 		private void mnuZip2_Click(object sender, EventArgs e)
 		{
 			ShellExtension.SystemImagelist.GetFileInfos fileInfos = new ShellExtension.SystemImagelist.GetFileInfos();
-			string text = "";
+			string zipName = "";
 			if (this.lvRechts1.SelectedItems.Count == 1)
 			{
-				text = Path.ChangeExtension(this.lvRechts1.SelectedItems[0].Text, ".zip");
+				zipName = Path.ChangeExtension(this.lvRechts1.SelectedItems[0].Text, ".zip");
 			}
 			else if (this.lblRight1.Text.Length > 3)
 			{
-				text = Path.ChangeExtension(Path.GetFileName(this.lblRight1.Text), ".zip");
+				zipName = Path.ChangeExtension(Path.GetFileName(this.lblRight1.Text), ".zip");
 			}
 			else
 			{
-				text = fileInfos.DisplayName(this.lblRight1.Text);
-				text = text.Replace(":", "");
+				zipName = fileInfos.DisplayName(this.lblRight1.Text);
+				zipName = zipName.Replace(":", "");
 			}
 			this.lvRechts1.Enabled = false;
 			this.lvLinks1.Enabled = false;
 			this.EnableToolMenu(false, true);
 			this.EnableToolMenu(false, false);
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
-			saveFileDialog.FileName = text;
+			saveFileDialog.FileName = zipName;
 			saveFileDialog.InitialDirectory = this.lblleft1.Text;
 			saveFileDialog.AddExtension = true;
 			saveFileDialog.AutoUpgradeEnabled = true;
@@ -392,26 +392,26 @@ namespace xShredder
 		private void mnuZip1_Click(object sender, EventArgs e)
 		{
 			ShellExtension.SystemImagelist.GetFileInfos fileInfos = new ShellExtension.SystemImagelist.GetFileInfos();
-			string text = "";
+			string zipName = "";
 			if (this.lvLinks1.SelectedItems.Count == 1)
 			{
-				text = Path.ChangeExtension(this.lvLinks1.SelectedItems[0].Text, ".zip");
+				zipName = Path.ChangeExtension(this.lvLinks1.SelectedItems[0].Text, ".zip");
 			}
 			else if (this.lblleft1.Text.Length > 3)
 			{
-				text = Path.ChangeExtension(Path.GetFileName(this.lblleft1.Text), ".zip");
+				zipName = Path.ChangeExtension(Path.GetFileName(this.lblleft1.Text), ".zip");
 			}
 			else
 			{
-				text = fileInfos.DisplayName(this.lblleft1.Text);
-				text = text.Replace(":", "");
+				zipName = fileInfos.DisplayName(this.lblleft1.Text);
+				zipName = zipName.Replace(":", "");
 			}
 			this.lvRechts1.Enabled = false;
 			this.lvLinks1.Enabled = false;
 			this.EnableToolMenu(false, true);
 			this.EnableToolMenu(false, false);
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
-			saveFileDialog.FileName = text;
+			saveFileDialog.FileName = zipName;
 			saveFileDialog.InitialDirectory = this.lblRight1.Text;
 			saveFileDialog.AddExtension = true;
 			saveFileDialog.AutoUpgradeEnabled = true;
