@@ -484,7 +484,7 @@ namespace xShredder
 
 		private void UpdateThumbnail(bool isChecked)
 		{
-			bool flag = false;
+			bool hasImages = false;
 			if (!isChecked)
 			{
 				this.pnlThumb1.Visible = false;
@@ -492,36 +492,36 @@ namespace xShredder
 				return;
 			}
 			System.Windows.Forms.Application.DoEvents();
-			string text = "";
+			string dir = "";
 			PictureBox pictureBox = new PictureBox();
 			System.Windows.Forms.Application.DoEvents();
 			if (this.lvLinks1.BackColor == this.SelColor)
 			{
 				this.RemoveControls();
-				text = this.lblleft1.Text;
-				if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
+				dir = this.lblleft1.Text;
+				if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 				{
-					text += "\\";
+					dir += "\\";
 				}
-				int num = 0;
+				int done = 0;
 				this.ProgressLeft1.Visible = true;
 				foreach (ListViewItem listViewItem in this.lvLinks1.Items)
 				{
-					FileInfo fileInfo = new FileInfo(text + listViewItem.Text);
+					FileInfo fileInfo = new FileInfo(dir + listViewItem.Text);
 					if (fileInfo.Exists)
 					{
 						try
 						{
-							num++;
-							this.ProgressLeft1.Value = this.fShrdder.ProzentSatz((long)this.lvLinks1.Items.Count, (long)num);
-							string lower = fileInfo.Extension.ToLower();
-							if (lower == ".jpg" || lower == ".jpeg" || lower == ".bmp" || lower == ".emf" || lower == ".png" || lower == ".wmf")
+							done++;
+							this.ProgressLeft1.Value = this.fShrdder.ProzentSatz((long)this.lvLinks1.Items.Count, (long)done);
+							string ext = fileInfo.Extension.ToLower();
+							if (ext == ".jpg" || ext == ".jpeg" || ext == ".bmp" || ext == ".emf" || ext == ".png" || ext == ".wmf")
 							{
-								flag = true;
+								hasImages = true;
 								pictureBox.Load(fileInfo.FullName);
-								crtlThumb crtlThumb = new crtlThumb(this.Sprache, this.pictureBox2, text + listViewItem.Text, this, pictureBox.Image, this.WorkDir);
-								crtlThumb.Parent = this.pnlFiles1;
-								crtlThumb.Dock = DockStyle.Left;
+								crtlThumb thumb = new crtlThumb(this.Sprache, this.pictureBox2, dir + listViewItem.Text, this, pictureBox.Image, this.WorkDir);
+								thumb.Parent = this.pnlFiles1;
+								thumb.Dock = DockStyle.Left;
 							}
 						}
 						catch (Exception)
@@ -551,30 +551,30 @@ namespace xShredder
 			else
 			{
 				this.RemoveControls();
-				text = this.lblRight1.Text;
-				if (!text.EndsWith(Path.DirectorySeparatorChar.ToString()))
+				dir = this.lblRight1.Text;
+				if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 				{
-					text += "\\";
+					dir += "\\";
 				}
-				int num2 = 0;
+				int done = 0;
 				this.ProgressRight1.Visible = true;
-				foreach (ListViewItem listViewItem2 in this.lvRechts1.Items)
+				foreach (ListViewItem listViewItem in this.lvRechts1.Items)
 				{
-					FileInfo fileInfo2 = new FileInfo(text + listViewItem2.Text);
-					if (fileInfo2.Exists)
+					FileInfo fileInfo = new FileInfo(dir + listViewItem.Text);
+					if (fileInfo.Exists)
 					{
 						try
 						{
-							string lower2 = fileInfo2.Extension.ToLower();
-							if (lower2 == ".jpg" || lower2 == ".jpeg" || lower2 == ".bmp" || lower2 == ".emf" || lower2 == ".png" || lower2 == ".wmf")
+							string ext = fileInfo.Extension.ToLower();
+							if (ext == ".jpg" || ext == ".jpeg" || ext == ".bmp" || ext == ".emf" || ext == ".png" || ext == ".wmf")
 							{
-								flag = true;
-								num2++;
-								this.ProgressRight1.Value = this.fShrdder.ProzentSatz((long)this.lvRechts1.Items.Count, (long)num2);
-								pictureBox.Load(fileInfo2.FullName);
-								crtlThumb crtlThumb2 = new crtlThumb(this.Sprache, this.pictureBox2, text + listViewItem2.Text, this, pictureBox.Image, this.WorkDir);
-								crtlThumb2.Parent = this.pnlFiles1;
-								crtlThumb2.Dock = DockStyle.Left;
+								hasImages = true;
+								done++;
+								this.ProgressRight1.Value = this.fShrdder.ProzentSatz((long)this.lvRechts1.Items.Count, (long)done);
+								pictureBox.Load(fileInfo.FullName);
+								crtlThumb thumb = new crtlThumb(this.Sprache, this.pictureBox2, dir + listViewItem.Text, this, pictureBox.Image, this.WorkDir);
+								thumb.Parent = this.pnlFiles1;
+								thumb.Dock = DockStyle.Left;
 							}
 						}
 						catch (Exception)
@@ -582,16 +582,16 @@ namespace xShredder
 						}
 					}
 				}
-				foreach (Control control2 in this.pnlFiles1.Controls)
+				foreach (Control control in this.pnlFiles1.Controls)
 				{
-					control2.BringToFront();
+					control.BringToFront();
 				}
 				this.ProgressRight1.Visible = false;
 				pictureBox.Image = this.pictureBox1.ErrorImage;
 				if (pictureBox.Image != null)
 				{
-					SizeF physicalDimension2 = pictureBox.Image.PhysicalDimension;
-					if (physicalDimension2.Width > (float)pictureBox.Width || pictureBox.Image.PhysicalDimension.Height > (float)pictureBox.Height)
+					SizeF physicalDimension = pictureBox.Image.PhysicalDimension;
+					if (physicalDimension.Width > (float)pictureBox.Width || pictureBox.Image.PhysicalDimension.Height > (float)pictureBox.Height)
 					{
 						this.pictureBox2.SizeMode = PictureBoxSizeMode.Zoom;
 					}
@@ -603,7 +603,7 @@ namespace xShredder
 				this.pnlFiles1.Visible = true;
 				pictureBox.Dispose();
 			}
-			this.pnlThumb1.Visible = flag;
+			this.pnlThumb1.Visible = hasImages;
 		}
 
 		private void button2_Click(object sender, EventArgs e)
