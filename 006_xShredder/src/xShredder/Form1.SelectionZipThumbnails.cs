@@ -624,17 +624,17 @@ namespace xShredder
 			frmProperty.button3.Text = this.Lng.Load_Language(this.Sprache, 142);
 			frmProperty.fromLv = lv;
 			frmProperty.fromDirectory = sDir;
-			string text = "";
+			string selection = "";
 			if (lv.SelectedItems.Count == 1)
 			{
-				text = "[" + lv.SelectedItems[0].Text + "]";
+				selection = "[" + lv.SelectedItems[0].Text + "]";
 			}
 			else
 			{
-				text = "[" + lv.SelectedItems.Count.ToString() + " " + this.Lng.Load_Language(this.Sprache, 140) + "]";
+				selection = "[" + lv.SelectedItems.Count.ToString() + " " + this.Lng.Load_Language(this.Sprache, 140) + "]";
 			}
 			frmProperty.lblSdir1.Text = sDir;
-			frmProperty.Text = this.Lng.Load_Language(this.Sprache, 183) + " " + text;
+			frmProperty.Text = this.Lng.Load_Language(this.Sprache, 183) + " " + selection;
 			frmProperty.ShowDialog(this);
 		}
 
@@ -648,13 +648,13 @@ namespace xShredder
 			frmProperty.button2.Text = this.Lng.Load_Language(this.Sprache, 182);
 			frmProperty.button3.Text = this.Lng.Load_Language(this.Sprache, 142);
 			frmProperty.fromDirectory = directory;
-			string text = directory;
-			if (text.Length > 3)
+			string titleDir = directory;
+			if (titleDir.Length > 3)
 			{
-				text = Path.GetDirectoryName(directory);
+				titleDir = Path.GetDirectoryName(directory);
 			}
 			frmProperty.lblSdir1.Text = directory;
-			frmProperty.Text = this.Lng.Load_Language(this.Sprache, 183) + " [" + text + "]";
+			frmProperty.Text = this.Lng.Load_Language(this.Sprache, 183) + " [" + titleDir + "]";
 			frmProperty.ShowDialog(this);
 		}
 
