@@ -287,11 +287,11 @@ namespace xShredder
 					done++;
 					if (isLeft)
 					{
-						this.ProgressLeft1.Value = this.fShrdder.ProzentSatz((long)lv.SelectedItems.Count, done);
+						this.ProgressLeft1.Value = this.fShrdder.ProzentSatz(lv.SelectedItems.Count, done);
 					}
 					else
 					{
-						this.ProgressRight1.Value = this.fShrdder.ProzentSatz((long)lv.SelectedItems.Count, done);
+						this.ProgressRight1.Value = this.fShrdder.ProzentSatz(lv.SelectedItems.Count, done);
 					}
 					this.Zip.Options.Recurse = false;
 					try
@@ -473,7 +473,7 @@ namespace xShredder
 			if (this.pictureBox2.Image != null)
 			{
 				SizeF physicalDimension = this.pictureBox2.Image.PhysicalDimension;
-				if (physicalDimension.Width > (float)this.pictureBox2.Width || this.pictureBox2.Image.PhysicalDimension.Height > (float)this.pictureBox2.Height)
+				if (physicalDimension.Width > this.pictureBox2.Width || this.pictureBox2.Image.PhysicalDimension.Height > this.pictureBox2.Height)
 				{
 					this.pictureBox2.SizeMode = PictureBoxSizeMode.Zoom;
 					return;
@@ -513,7 +513,7 @@ namespace xShredder
 						try
 						{
 							done++;
-							this.ProgressLeft1.Value = this.fShrdder.ProzentSatz((long)this.lvLinks1.Items.Count, (long)done);
+							this.ProgressLeft1.Value = this.fShrdder.ProzentSatz(this.lvLinks1.Items.Count, done);
 							string ext = fileInfo.Extension.ToLower();
 							if (ext == ".jpg" || ext == ".jpeg" || ext == ".bmp" || ext == ".emf" || ext == ".png" || ext == ".wmf")
 							{
@@ -538,7 +538,7 @@ namespace xShredder
 				if (pictureBox.Image != null)
 				{
 					SizeF physicalDimension = pictureBox.Image.PhysicalDimension;
-					if (physicalDimension.Width > (float)pictureBox.Width || pictureBox.Image.PhysicalDimension.Height > (float)pictureBox.Height)
+					if (physicalDimension.Width > pictureBox.Width || pictureBox.Image.PhysicalDimension.Height > pictureBox.Height)
 					{
 						pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
 					}
@@ -570,7 +570,7 @@ namespace xShredder
 							{
 								hasImages = true;
 								done++;
-								this.ProgressRight1.Value = this.fShrdder.ProzentSatz((long)this.lvRechts1.Items.Count, (long)done);
+								this.ProgressRight1.Value = this.fShrdder.ProzentSatz(this.lvRechts1.Items.Count, done);
 								pictureBox.Load(fileInfo.FullName);
 								crtlThumb thumb = new crtlThumb(this.Sprache, this.pictureBox2, dir + listViewItem.Text, this, pictureBox.Image, this.WorkDir);
 								thumb.Parent = this.pnlFiles1;
@@ -591,7 +591,7 @@ namespace xShredder
 				if (pictureBox.Image != null)
 				{
 					SizeF physicalDimension = pictureBox.Image.PhysicalDimension;
-					if (physicalDimension.Width > (float)pictureBox.Width || pictureBox.Image.PhysicalDimension.Height > (float)pictureBox.Height)
+					if (physicalDimension.Width > pictureBox.Width || pictureBox.Image.PhysicalDimension.Height > pictureBox.Height)
 					{
 						this.pictureBox2.SizeMode = PictureBoxSizeMode.Zoom;
 					}

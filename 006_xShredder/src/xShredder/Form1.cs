@@ -703,18 +703,18 @@ namespace xShredder
 
         private void ResizecolumnHeader()
         {
-            columnHeader1.Width = (int)(lvLinks1.Width / 5);
-            columnHeader2.Width = (int)(lvLinks1.Width / 5);
-            columnHeader3.Width = (int)(lvLinks1.Width / 5);
-            columnHeader4.Width = (int)(lvLinks1.Width / 5);
-            columnHeader5.Width = (int)(lvLinks1.Width / 5);
+            columnHeader1.Width = lvLinks1.Width / 5;
+            columnHeader2.Width = lvLinks1.Width / 5;
+            columnHeader3.Width = lvLinks1.Width / 5;
+            columnHeader4.Width = lvLinks1.Width / 5;
+            columnHeader5.Width = lvLinks1.Width / 5;
             ProgressLeft1.Width = lvLinks1.Width;
 
-            columnHeader6.Width = (int)(lvRechts1.Width / 5);
-            columnHeader7.Width = (int)(lvRechts1.Width / 5);
-            columnHeader8.Width = (int)(lvRechts1.Width / 5);
-            columnHeader9.Width = (int)(lvRechts1.Width / 5);
-            columnHeader10.Width = (int)(lvRechts1.Width / 5);
+            columnHeader6.Width = lvRechts1.Width / 5;
+            columnHeader7.Width = lvRechts1.Width / 5;
+            columnHeader8.Width = lvRechts1.Width / 5;
+            columnHeader9.Width = lvRechts1.Width / 5;
+            columnHeader10.Width = lvRechts1.Width / 5;
             ProgressRight1.Width = lvRechts1.Width;
         }
 
