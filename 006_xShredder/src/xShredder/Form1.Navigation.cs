@@ -729,7 +729,7 @@ namespace xShredder
            
         }
 
-        void ExecLinks(ListViewItem lv)
+        void ExecLinks(ListViewItem lvItem)
         {
             string CurDir = lblleft1.Text;
             string selname = "";
@@ -737,7 +737,7 @@ namespace xShredder
             if (!lblleft1.Text.EndsWith(Path.DirectorySeparatorChar.ToString())) { CurDir = CurDir + Path.DirectorySeparatorChar; }
 
 
-            selname = lv.Text;
+            selname = lvItem.Text;
             if (Directory.Exists(CurDir + selname))
             {
                 lblleft1.Text = CurDir + selname;
@@ -788,7 +788,7 @@ namespace xShredder
             }
         }
 
-        void ExecRechts(ListViewItem lv)
+        void ExecRechts(ListViewItem lvItem)
         {
             string CurDir = lblRight1.Text;
             string selname = "";
@@ -796,7 +796,7 @@ namespace xShredder
             if (!lblRight1.Text.EndsWith(Path.DirectorySeparatorChar.ToString())) { CurDir = CurDir + Path.DirectorySeparatorChar; }
 
 
-            selname = lv.Text;
+            selname = lvItem.Text;
             if (Directory.Exists(CurDir + selname))
             {
                 this.lblRight1.Text = CurDir + selname;
