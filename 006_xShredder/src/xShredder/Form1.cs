@@ -66,32 +66,32 @@ namespace xShredder
             GetFileInfos Info = new GetFileInfos();
             foreach (DriveInfo drive in DriveInfo.GetDrives())
             {
-                ToolStripButton button1 = new ToolStripButton();
-                button1.Name = drive.Name;
-                button1.Text = Info.DisplayName(drive.Name);
-                button1.ImageScaling = ToolStripItemImageScaling.None;
-                button1.Image = ShellImage(drive.Name);
-                button1.Click += new EventHandler(Drive_Click);
-                ToolDrv1.Items.Add(button1);
+                ToolStripButton driveButton = new ToolStripButton();
+                driveButton.Name = drive.Name;
+                driveButton.Text = Info.DisplayName(drive.Name);
+                driveButton.ImageScaling = ToolStripItemImageScaling.None;
+                driveButton.Image = ShellImage(drive.Name);
+                driveButton.Click += new EventHandler(Drive_Click);
+                ToolDrv1.Items.Add(driveButton);
             }
         }
 
         private void Drive_Click(object sender, EventArgs e)
         {
-            ToolStripButton button1 = (ToolStripButton)sender;
+            ToolStripButton driveButton = (ToolStripButton)sender;
 
         	DriveInfo drive;
-        	DirectoryInfo pr;
+        	DirectoryInfo root;
         	dlgSelect dlgSelect;
             DialogResult dialogResult;
 
 
             do
             {
-                drive = new DriveInfo(button1.Name);
+                drive = new DriveInfo(driveButton.Name);
                 if (drive.IsReady)
                 {
-                    pr = new DirectoryInfo(drive.Name);
+                    root = new DirectoryInfo(drive.Name);
                     dlgSelect = new dlgSelect(Sprache);
 
                     if (isLeft)
@@ -112,7 +112,7 @@ namespace xShredder
                     if (dlgSelect.radioButton1.Checked)
                     {
                         isLeft = true;
-                        lblleft1.Text = pr.FullName;
+                        lblleft1.Text = root.FullName;
                         ReadasThreadLinks();
                         lvLinks1.Focus();
                         return;
@@ -122,7 +122,7 @@ namespace xShredder
                     if (dlgSelect.radioButton2.Checked)
                     {
                         isLeft = false;
-                        lblRight1.Text = pr.FullName;
+                        lblRight1.Text = root.FullName;
                         ReadasThreadRight();
                         lvRechts1.Focus();
                         return;
@@ -131,7 +131,7 @@ namespace xShredder
                 }
                 else
                 {
-                    dialogResult = MessageBox.Show(this, Lng.Load_Language(Sprache, 58) + "\n\n" + button1.Text, "xShredder", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
+                    dialogResult = MessageBox.Show(this, Lng.Load_Language(Sprache, 58) + "\n\n" + driveButton.Text, "xShredder", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
 
                 }
             } while (dialogResult == DialogResult.Retry);
