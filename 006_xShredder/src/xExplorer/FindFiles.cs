@@ -448,16 +448,11 @@ namespace xExplorer
 
         private string[] getFileFilter()
         {
-            int num = 0;
             if (this.textBox1.Text.Contains(";"))
             {
-                string text1 = this.textBox1.Text;
-                char[] chArray1 = new char[] {';'};
-                return text1.Split(chArray1, StringSplitOptions.RemoveEmptyEntries);
+                return this.textBox1.Text.Split(new char[] {';'}, StringSplitOptions.RemoveEmptyEntries);
             }
-            string[] local1 = new string[num + 1];
-            local1[num] = this.textBox1.Text;
-            return local1;
+            return new string[] { this.textBox1.Text };
         }
 
         private void WalkDirectoryTree(DirectoryInfo root, string Dateifilter, bool recurse)
