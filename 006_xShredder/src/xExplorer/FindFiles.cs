@@ -461,35 +461,35 @@ namespace xExplorer
             {
                 recurse = false;
             }
-            ShellExtension.SystemImagelist.GetFileInfos infos1 = new ShellExtension.SystemImagelist.GetFileInfos();
-            string str1 = "0";
-            string str2 = "0";
-            bool flag1 = false;
+            ShellExtension.SystemImagelist.GetFileInfos infos = new ShellExtension.SystemImagelist.GetFileInfos();
+            string fileIconKey = "0";
+            string folderIconKey = "0";
+            bool skip = false;
             int num3;
-            System.IO.FileInfo[] infoArray1 = null;
+            System.IO.FileInfo[] files = null;
             System.IO.DirectoryInfo[] infoArray2 = null;
             ListViewItem item1;
-            string str3;
-            string text1;
+            string attributes;
+            string folder;
             TreeNode node1;
             TreeNode node2;
 
             int iconIndex;
             iconIndex = this.imgLarge.IconIndex(root.FullName, true);
-            str2 = iconIndex.ToString();
+            folderIconKey = iconIndex.ToString();
 
-            if (this.imgFolders3.Images.IndexOfKey(str2) == -1)
+            if (this.imgFolders3.Images.IndexOfKey(folderIconKey) == -1)
             {
-                this.imgFolders3.Images.Add(str2, this.imgLarge.Icon(this.imgLarge.IconIndex(root.FullName, true)));
+                this.imgFolders3.Images.Add(folderIconKey, this.imgLarge.Icon(this.imgLarge.IconIndex(root.FullName, true)));
             }
-            if (this.imgFolders2.Images.IndexOfKey(str2) == -1)
+            if (this.imgFolders2.Images.IndexOfKey(folderIconKey) == -1)
             {
-                this.imgFolders2.Images.Add(str2, this.imgLarge1.Icon(this.imgLarge1.IconIndex(root.FullName, true)));
+                this.imgFolders2.Images.Add(folderIconKey, this.imgLarge1.Icon(this.imgLarge1.IconIndex(root.FullName, true)));
             }
-            flag1 = false;
+            skip = false;
             try
             {
-                infoArray1 = root.GetFiles(Dateifilter);
+                files = root.GetFiles(Dateifilter);
             }
             catch (UnauthorizedAccessException)
             {
@@ -497,9 +497,9 @@ namespace xExplorer
             catch (DirectoryNotFoundException)
             {
             }
-            if (infoArray1 != null)
+            if (files != null)
             {
-                foreach (FileInfo info1 in infoArray1)
+                foreach (FileInfo info1 in files)
                 {
                     Application.DoEvents();
                     if (this.StopSearch)
@@ -510,63 +510,63 @@ namespace xExplorer
                     {
                         if (this.checkBox1.Checked && (((info1.Attributes & FileAttributes.System) > 0) | ((info1.Attributes & FileAttributes.Hidden) > 0)))
                         {
-                            flag1 = true;
+                            skip = true;
                         }
-                        if (!flag1)
+                        if (!skip)
                         {
                             iconIndex = this.imgLarge.IconIndex(info1.FullName, true);
-                            str1 = iconIndex.ToString();
-                            if (this.imgFolders3.Images.IndexOfKey(str1) == -1)
+                            fileIconKey = iconIndex.ToString();
+                            if (this.imgFolders3.Images.IndexOfKey(fileIconKey) == -1)
                             {
-                                this.imgFolders3.Images.Add(str1, this.imgLarge.Icon(this.imgLarge.IconIndex(info1.FullName, true)));
+                                this.imgFolders3.Images.Add(fileIconKey, this.imgLarge.Icon(this.imgLarge.IconIndex(info1.FullName, true)));
                             }
-                            if (this.imgFolders2.Images.IndexOfKey(str1) == -1)
+                            if (this.imgFolders2.Images.IndexOfKey(fileIconKey) == -1)
                             {
-                                this.imgFolders2.Images.Add(str1, this.imgLarge1.Icon(this.imgLarge1.IconIndex(info1.FullName, true)));
+                                this.imgFolders2.Images.Add(fileIconKey, this.imgLarge1.Icon(this.imgLarge1.IconIndex(info1.FullName, true)));
                             }
                             item1 = new ListViewItem();
                             item1.Text = info1.Name;
-                            item1.ImageKey = str1;
-                            item1.SubItems.Add(infos1.TypeName(info1.FullName));
+                            item1.ImageKey = fileIconKey;
+                            item1.SubItems.Add(infos.TypeName(info1.FullName));
                             item1.SubItems.Add(this.Shredder.Switch_to_fileSize(info1.Length));
-                            str3 = this.Shredder.Format_FileAttrib(info1);
-                            if (str3.Contains("R"))
+                            attributes = this.Shredder.Format_FileAttrib(info1);
+                            if (attributes.Contains("R"))
                             {
                                 item1.ForeColor = System.Drawing.Color.Red;
                             }
-                            if (str3.Contains("S") | str3.Contains("H"))
+                            if (attributes.Contains("S") | attributes.Contains("H"))
                             {
                                 item1.ForeColor = System.Drawing.Color.DarkGray;
                                 item1.Font = new System.Drawing.Font(this.listView2.Font, FontStyle.Bold | FontStyle.Italic | FontStyle.Strikeout);
                             }
                             if (this.checkBox3.Checked && this.Shredder.isFileInUse(info1))
                             {
-                                str3 = this.lang.Load_Language(this.DefaultLang, 0x39e);
+                                attributes = this.lang.Load_Language(this.DefaultLang, 0x39e);
                             }
-                            if (str3.Contains(this.lang.Load_Language(this.DefaultLang, 0x39e)))
+                            if (attributes.Contains(this.lang.Load_Language(this.DefaultLang, 0x39e)))
                             {
                                 item1.ForeColor = System.Drawing.Color.Maroon;
                             }
-                            item1.SubItems.Add(str3);
+                            item1.SubItems.Add(attributes);
                             item1.SubItems.Add(info1.CreationTime.ToString() + " > " + info1.LastAccessTime.ToString());
-                            text1 = Path.GetDirectoryName(info1.FullName);
-                            if (text1.Length > 3)
+                            folder = Path.GetDirectoryName(info1.FullName);
+                            if (folder.Length > 3)
                             {
-                                text1 = text1 + @"\";
+                                folder = folder + @"\";
                             }
-                            item1.SubItems.Add(text1);
+                            item1.SubItems.Add(folder);
                             if (this.cbFsize1.SelectedIndex == 0)
                             {
                                 this.MB += info1.Length;
                                 this.listView2.Items.Add(item1);
                                 if (!this.treeView1.Nodes.ContainsKey((root.FullName + " (" + Dateifilter + ")")))
                                 {
-                                    this.treeView1.Nodes.Add(root.FullName + " (" + Dateifilter + ")", root.FullName + " (" + Dateifilter + ")", str1, str2).ToolTipText = root.FullName;
+                                    this.treeView1.Nodes.Add(root.FullName + " (" + Dateifilter + ")", root.FullName + " (" + Dateifilter + ")", fileIconKey, folderIconKey).ToolTipText = root.FullName;
                                 }
                                 if (this.treeView1.Nodes.ContainsKey(root.FullName + " (" + Dateifilter + ")"))
                                 {
-                                    node1 = this.treeView1.Nodes[root.FullName + " (" + Dateifilter + ")"].Nodes.Add(info1.FullName, info1.Name, str1, str1);
-                                    if (str3.Contains(this.lang.Load_Language(this.DefaultLang, 0x39e)))
+                                    node1 = this.treeView1.Nodes[root.FullName + " (" + Dateifilter + ")"].Nodes.Add(info1.FullName, info1.Name, fileIconKey, fileIconKey);
+                                    if (attributes.Contains(this.lang.Load_Language(this.DefaultLang, 0x39e)))
                                     {
                                         node1.NodeFont = new System.Drawing.Font(this.treeView1.Font, FontStyle.Bold | FontStyle.Italic | FontStyle.Strikeout);
                                         node1.Checked = false;
@@ -583,31 +583,31 @@ namespace xExplorer
                             }
                             if (this.cbFsize1.SelectedIndex > 0)
                             {
-                                bool flag2 = false;
+                                bool sizeMatches = false;
                                 if ((this.cbFsize1.SelectedIndex == 1) && (info1.Length > Convert.ToInt64(this.numericUpDown1.Value)))
                                 {
-                                    flag2 = true;
+                                    sizeMatches = true;
                                 }
                                 if ((this.cbFsize1.SelectedIndex == 2) && (info1.Length < Convert.ToInt64(this.numericUpDown1.Value)))
                                 {
-                                    flag2 = true;
+                                    sizeMatches = true;
                                 }
                                 if ((this.cbFsize1.SelectedIndex == 3) && (info1.Length == Convert.ToInt64(this.numericUpDown1.Value)))
                                 {
-                                    flag2 = true;
+                                    sizeMatches = true;
                                 }
-                                if (flag2)
+                                if (sizeMatches)
                                 {
                                     this.MB += info1.Length;
                                     this.listView2.Items.Add(item1);
 
                                     if (!this.treeView1.Nodes.ContainsKey(root.FullName + " (" + Dateifilter + ")"))
                                     {
-                                        this.treeView1.Nodes.Add(root.FullName + " (" + Dateifilter + ")", root.FullName + " (" + Dateifilter + ")", str1, str2).ToolTipText = root.FullName;
+                                        this.treeView1.Nodes.Add(root.FullName + " (" + Dateifilter + ")", root.FullName + " (" + Dateifilter + ")", fileIconKey, folderIconKey).ToolTipText = root.FullName;
                                     }
                                     if (this.treeView1.Nodes.ContainsKey(root.FullName + " (" + Dateifilter + ")"))
                                     {
-                                        node2 = this.treeView1.Nodes[root.FullName + " (" + Dateifilter + ")"].Nodes.Add(info1.FullName, info1.Name, str1, str1);
+                                        node2 = this.treeView1.Nodes[root.FullName + " (" + Dateifilter + ")"].Nodes.Add(info1.FullName, info1.Name, fileIconKey, fileIconKey);
                                         node2.ToolTipText = info1.FullName;
                                         node2.Checked = true;
                                     }
@@ -618,7 +618,7 @@ namespace xExplorer
 
                     this.lblFound1.Text = this.listView2.Items.Count.ToString() + this.lang.Load_Language(this.DefaultLang, 0x150);
                     this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(this.MB);
-                    flag1 = false;
+                    skip = false;
                 }
             }
             try
