@@ -465,9 +465,7 @@ namespace xExplorer
             string fileIconKey = "0";
             string folderIconKey = "0";
             bool skip = false;
-            int num3;
             System.IO.FileInfo[] files = null;
-            System.IO.DirectoryInfo[] infoArray2 = null;
             ListViewItem item1;
             string attributes;
             string folder;
@@ -623,16 +621,14 @@ namespace xExplorer
             }
             try
             {
-                infoArray2 = root.GetDirectories();
-                System.IO.DirectoryInfo[] localInfoArray2 = infoArray2;
-                for (num3 = 0; num3 <= localInfoArray2.Length - 1; num3++)
+                foreach (DirectoryInfo subDir in root.GetDirectories())
                 {
                     Application.DoEvents();
                     if (this.StopSearch)
                     {
                         return;
                     }
-                    this.lblStatus1.Text = localInfoArray2[num3].FullName;
+                    this.lblStatus1.Text = subDir.FullName;
                     this.lblFound1.Text = this.listView2.Items.Count.ToString() + this.lang.Load_Language(this.DefaultLang, 0x150);
                     this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(this.MB);
                     if (recurse)
@@ -640,7 +636,7 @@ namespace xExplorer
                         // a folder that fails part-way does not end the walk of its siblings
                         try
                         {
-                            this.WalkDirectoryTree(localInfoArray2[num3], Dateifilter, recurse);
+                            this.WalkDirectoryTree(subDir, Dateifilter, recurse);
                         }
                         catch (Exception)
                         {
