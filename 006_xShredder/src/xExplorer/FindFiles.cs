@@ -704,10 +704,10 @@ namespace xExplorer
             this.toolStripButton1.Enabled = false;
             this.toolStripButton5.Enabled = true;
             this.listView1.MultiSelect = false;
-            string text1 = this.lblStatus1.Text;
-            long num1 = 0L;
-            string[] textArray1 = this.getFileFilter();
-            Array.Sort<string>(textArray1);
+            string statusText = this.lblStatus1.Text;
+            long rowNo = 0L;
+            string[] masks = this.getFileFilter();
+            Array.Sort<string>(masks);
             bool recurse = false;
 
             foreach (ListViewItem item1 in this.listView1.Items)
@@ -717,15 +717,15 @@ namespace xExplorer
                     break;
                 }
                 Application.DoEvents();
-                this.Progressbar1.Value = this.Shredder.ProzentSatz(this.listView1.Items.Count, num1);
-                num1 = num1 + 1L;
+                this.Progressbar1.Value = this.Shredder.ProzentSatz(this.listView1.Items.Count, rowNo);
+                rowNo = rowNo + 1L;
                 this.lblStatus1.Text = item1.Text;
                 item1.EnsureVisible();
                 if (item1.Checked)
                 {
                     item1.ForeColor = System.Drawing.Color.Blue;
                     item1.EnsureVisible();
-                    foreach (string str1 in textArray1)
+                    foreach (string mask in masks)
                     {
                         Application.DoEvents();
                         if (this.StopSearch)
@@ -735,7 +735,7 @@ namespace xExplorer
                         if (item1.Checked)
                         {
                             this.RootTreeKey = item1.Text;
-                            DirectoryInfo info1 = new DirectoryInfo(item1.Text);
+                            DirectoryInfo dir = new DirectoryInfo(item1.Text);
                             if (item1.Index == 0)
                             {
                                 recurse = false;
@@ -744,7 +744,7 @@ namespace xExplorer
                             {
                                 recurse = true;
                             }
-                            this.WalkDirectoryTree(info1, str1, recurse);
+                            this.WalkDirectoryTree(dir, mask, recurse);
                         }
                     }
                 }
@@ -752,11 +752,11 @@ namespace xExplorer
 
             try
             {
-                foreach (ListViewItem item2 in this.listView1.Items)
+                foreach (ListViewItem item in this.listView1.Items)
                 {
-                    item2.ForeColor = System.Drawing.Color.Black;
+                    item.ForeColor = System.Drawing.Color.Black;
                 }
-                this.lblStatus1.Text = text1;
+                this.lblStatus1.Text = statusText;
                 this.listView2.EndUpdate();
                 this.treeView1.EndUpdate();
                 this.Close1.Enabled = true;
