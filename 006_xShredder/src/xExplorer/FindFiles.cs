@@ -827,11 +827,11 @@ namespace xExplorer
 
         private void updateList()
         {
-            long num2 = 0L;
+            long rowNo = 0L;
             foreach (ListViewItem item1 in this.listView2.Items)
             {
-                this.Progressbar1.Value = this.Shredder.ProzentSatz(this.listView2.Items.Count, num2);
-                num2 = num2 + 1L;
+                this.Progressbar1.Value = this.Shredder.ProzentSatz(this.listView2.Items.Count, rowNo);
+                rowNo = rowNo + 1L;
                 try
                 {
                     if (!File.Exists(item1.SubItems[5].Text + item1.Text))
@@ -881,17 +881,17 @@ namespace xExplorer
         private void ShreddTreeView() {
             try {
                 base.UseWaitCursor = true;
-                bool flag1 = false;
+                bool hasFile = false;
                 this.MaskeList(this.treeView1, this.WorkDir + "xShredder.search");
                 string[] strArray1 = File.ReadAllLines(this.WorkDir + "xShredder.search");
                 string[] localStrArray1 = strArray1;
                 for (int num2 = 0; num2 <= localStrArray1.Length - 1; num2++) {
                     if (File.Exists(localStrArray1[num2])) {
-                        flag1 = true;
+                        hasFile = true;
                         break;
                     }
                 }
-                if (flag1) {
+                if (hasFile) {
                     this.xShredder.loadContextMenu(this.WorkDir + "xShredder.search", this.DefaultLang, this.Progressbar1.ProgressBar);
                 } else {
                     MessageBox.Show(this.lang.Load_Language(this.DefaultLang, 0x392), "xShredder", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -913,26 +913,26 @@ namespace xExplorer
         private void toolStripButton1_Click(object sender, EventArgs e) {
             if (!this.treeView1.Visible) {
                 try {
-                    string[] strArray1 = new string[this.listView2.Items.Count];
-                    long num2 = 0L;
-                    long num3 = 0L;
-                    bool flag1 = false;
+                    string[] files = new string[this.listView2.Items.Count];
+                    long count = 0L;
+                    long rowNo = 0L;
+                    bool hasChecked = false;
                     base.UseWaitCursor = true;
                     this.listView2.BeginUpdate();
                     foreach (ListViewItem item1 in this.listView2.Items) {
-                        this.Progressbar1.Value = this.Shredder.ProzentSatz(this.listView2.Items.Count, num3);
-                        num3 = num3 + 1L;
+                        this.Progressbar1.Value = this.Shredder.ProzentSatz(this.listView2.Items.Count, rowNo);
+                        rowNo = rowNo + 1L;
                         if (item1.Checked) {
-                            strArray1[num2] = item1.SubItems[5].Text + item1.Text;
-                            num2 = num2 + 1L;
-                            flag1 = true;
+                            files[count] = item1.SubItems[5].Text + item1.Text;
+                            count = count + 1L;
+                            hasChecked = true;
                         }
                     }
                     this.Progressbar1.Value = 0;
-                    if (flag1) {
-                        File.WriteAllLines(this.WorkDir + "xShredder.search", strArray1);
+                    if (hasChecked) {
+                        File.WriteAllLines(this.WorkDir + "xShredder.search", files);
                         this.xShredder.loadContextMenu(this.WorkDir + "xShredder.search", this.DefaultLang, this.Progressbar1.ProgressBar);
-                        num3 = 0L;
+                        rowNo = 0L;
                         this.updateList();
                     } else {
                        MessageBox.Show(this.lang.Load_Language(this.DefaultLang, 0x392), "xShredder", MessageBoxButtons.OK, MessageBoxIcon.Hand);
