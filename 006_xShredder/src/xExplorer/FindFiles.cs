@@ -883,10 +883,8 @@ namespace xExplorer
                 base.UseWaitCursor = true;
                 bool hasFile = false;
                 this.MaskeList(this.treeView1, this.WorkDir + "xShredder.search");
-                string[] strArray1 = File.ReadAllLines(this.WorkDir + "xShredder.search");
-                string[] localStrArray1 = strArray1;
-                for (int num2 = 0; num2 <= localStrArray1.Length - 1; num2++) {
-                    if (File.Exists(localStrArray1[num2])) {
+                foreach (string file in File.ReadAllLines(this.WorkDir + "xShredder.search")) {
+                    if (File.Exists(file)) {
                         hasFile = true;
                         break;
                     }
