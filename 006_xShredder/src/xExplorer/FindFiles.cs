@@ -1205,14 +1205,14 @@ namespace xExplorer
         {
             try
             {
-                string text1 = this.listView2.SelectedItems[0].Text;
-                string text2 = Path.GetExtension(text1);
-                string text3 = e.Label;
-                string text4 = this.listView2.SelectedItems[0].SubItems[5].Text;
-                if (File.Exists(text4 + text1))
+                string oldName = this.listView2.SelectedItems[0].Text;
+                string extension = Path.GetExtension(oldName);
+                string newName = e.Label;
+                string folder = this.listView2.SelectedItems[0].SubItems[5].Text;
+                if (File.Exists(folder + oldName))
                 {
-                    File.Move(text4 + text1, text4 + Path.ChangeExtension(text3, text2));
-                    this.listView2.Items[e.Item].Text = Path.ChangeExtension(text3, text2);
+                    File.Move(folder + oldName, folder + Path.ChangeExtension(newName, extension));
+                    this.listView2.Items[e.Item].Text = Path.ChangeExtension(newName, extension);
                     e.CancelEdit = true;
                 }
             }
@@ -1225,35 +1225,35 @@ namespace xExplorer
 
         private void copy2_Click(object sender, EventArgs e)
         {
-            string[] textArray1 = new string[this.listView2.SelectedItems.Count];
-            long num1 = 0L;
+            string[] files = new string[this.listView2.SelectedItems.Count];
+            long count = 0L;
             foreach (ListViewItem item1 in this.listView2.SelectedItems)
             {
-                textArray1[num1] = item1.SubItems[5].Text + item1.Text;
-                num1 = num1 + 1L;
+                files[count] = item1.SubItems[5].Text + item1.Text;
+                count = count + 1L;
             }
             DialogResult ret = this.Browse1.ShowDialog(this);
             if (ret == DialogResult.OK)
             {
                 ShellOperations operations1 = new ShellOperations();
-                operations1.CopyAndMoveTo(textArray1, this.Browse1.SelectedPath, 2, this.Handle);
+                operations1.CopyAndMoveTo(files, this.Browse1.SelectedPath, 2, this.Handle);
             }
         }
 
         private void Cut2_Click(object sender, EventArgs e)
         {
-            string[] textArray1 = new string[this.listView2.SelectedItems.Count];
-            long num1 = 0L;
+            string[] files = new string[this.listView2.SelectedItems.Count];
+            long count = 0L;
             foreach (ListViewItem item1 in this.listView2.SelectedItems)
             {
-                textArray1[num1] = item1.SubItems[5].Text + item1.Text;
-                num1 = num1 + 1L;
+                files[count] = item1.SubItems[5].Text + item1.Text;
+                count = count + 1L;
             }
             DialogResult ret = this.Browse1.ShowDialog(this);
             if (ret == DialogResult.OK)
             {
                 ShellOperations operations1 = new ShellOperations();
-                operations1.CopyAndMoveTo(textArray1, this.Browse1.SelectedPath, 1, this.Handle);
+                operations1.CopyAndMoveTo(files, this.Browse1.SelectedPath, 1, this.Handle);
                 foreach (ListViewItem item2 in this.listView2.Items)
                 {
                     try
@@ -1277,15 +1277,15 @@ namespace xExplorer
 
         private void Delete2_Click(object sender, EventArgs e)
         {
-            string[] textArray1 = new string[this.listView2.SelectedItems.Count];
-            long num1 = 0L;
+            string[] files = new string[this.listView2.SelectedItems.Count];
+            long count = 0L;
             foreach (ListViewItem item1 in this.listView2.SelectedItems)
             {
-                textArray1[num1] = item1.SubItems[5].Text + item1.Text;
-                num1 = num1 + 1L;
+                files[count] = item1.SubItems[5].Text + item1.Text;
+                count = count + 1L;
             }
             ShellOperations operations1 = new ShellOperations();
-            operations1.ToRecycler(textArray1, 0x43, this.Handle);
+            operations1.ToRecycler(files, 0x43, this.Handle);
             foreach (ListViewItem item2 in this.listView2.Items)
             {
                 try
