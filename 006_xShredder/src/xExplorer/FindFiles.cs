@@ -1236,7 +1236,7 @@ namespace xExplorer
             if (ret == DialogResult.OK)
             {
                 ShellOperations operations1 = new ShellOperations();
-                operations1.CopyAndMoveTo(files, this.Browse1.SelectedPath, 2, this.Handle);
+                operations1.CopyAndMoveTo(files, this.Browse1.SelectedPath, ShellOperations.FO_COPY, this.Handle);
             }
         }
 
@@ -1253,7 +1253,7 @@ namespace xExplorer
             if (ret == DialogResult.OK)
             {
                 ShellOperations operations1 = new ShellOperations();
-                operations1.CopyAndMoveTo(files, this.Browse1.SelectedPath, 1, this.Handle);
+                operations1.CopyAndMoveTo(files, this.Browse1.SelectedPath, ShellOperations.FO_MOVE, this.Handle);
                 foreach (ListViewItem item2 in this.listView2.Items)
                 {
                     try
