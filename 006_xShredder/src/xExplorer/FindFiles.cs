@@ -170,13 +170,13 @@ namespace xExplorer
             {
                 try
                 {
-                    string[] strArray = File.ReadAllLines(WorkDir + "xPlorer_filter.ini");
-                    if (strArray.Length > 0)
+                    string[] masks = File.ReadAllLines(WorkDir + "xPlorer_filter.ini");
+                    if (masks.Length > 0)
                     {
                         this.filterlistbox1.Items.Clear();
-                        foreach (string str in strArray)
+                        foreach (string mask in masks)
                         {
-                            this.filterlistbox1.Items.Add(str, false);
+                            this.filterlistbox1.Items.Add(mask, false);
                         }
                     }
                 }
@@ -280,21 +280,21 @@ namespace xExplorer
             ShellExtension.SystemImagelist.GetFileInfos infos = new ShellExtension.SystemImagelist.GetFileInfos();
 
             int iconIndex;
-            foreach (string str2 in Directory.GetLogicalDrives())
+            foreach (string drive in Directory.GetLogicalDrives())
             {
-                DriveInfo info = new DriveInfo(str2);
+                DriveInfo info = new DriveInfo(drive);
                 ToolStripButton button = new ToolStripButton();
                 System.Drawing.Color dbgColor = this.BackColor;
                 button.BackColor = dbgColor;
-                if (str2.ToLower() == thatRootDrive)
+                if (drive.ToLower() == thatRootDrive)
                 {
                     button.ForeColor = System.Drawing.Color.Blue;
                 }
-                button.Text = infos.DisplayName(str2);
+                button.Text = infos.DisplayName(drive);
                 button.Click += new EventHandler(this.Drive_Click);
-                button.ToolTipText = str2;
+                button.ToolTipText = drive;
                 button.TextImageRelation = TextImageRelation.ImageAboveText;
-                iconIndex = this.imgLarge.IconIndex(str2, true);
+                iconIndex = this.imgLarge.IconIndex(drive, true);
                 this.imgLstDrive.Images.Add(this.imgLarge.Icon(iconIndex));
                 button.Image = this.imgLstDrive.Images[this.imgLstDrive.Images.Count - 1];
 
@@ -325,26 +325,26 @@ namespace xExplorer
             {
                 this.listView1.BeginUpdate();
                 this.listView1.Items.Clear();
-                string str = this.imgLarge.IconIndex(sDir, true).ToString();
-                str = this.imgLarge.IconIndex(sDir, true).ToString();
-                if (this.imgFolders1.Images.IndexOfKey(str) == -1)
+                string iconKey = this.imgLarge.IconIndex(sDir, true).ToString();
+                iconKey = this.imgLarge.IconIndex(sDir, true).ToString();
+                if (this.imgFolders1.Images.IndexOfKey(iconKey) == -1)
                 {
-                    this.imgFolders1.Images.Add(str, this.imgLarge.Icon(this.imgLarge.IconIndex(sDir, true)));
+                    this.imgFolders1.Images.Add(iconKey, this.imgLarge.Icon(this.imgLarge.IconIndex(sDir, true)));
                 }
-                this.listView1.Items.Add(str, sDir, str);
+                this.listView1.Items.Add(iconKey, sDir, iconKey);
                 this.listView1.Items[this.listView1.Items.Count - 1].Checked = true;
-                string[] strArray = Directory.GetDirectories(sDir);
-                foreach (string str3 in strArray)
+                string[] subDirs = Directory.GetDirectories(sDir);
+                foreach (string subDir in subDirs)
                 {
                     try
                     {
-                        new DirectoryInfo(str3);
-                        str = this.imgLarge.IconIndex(str3, true).ToString();
-                        if (this.imgFolders1.Images.IndexOfKey(str) == -1)
+                        new DirectoryInfo(subDir);
+                        iconKey = this.imgLarge.IconIndex(subDir, true).ToString();
+                        if (this.imgFolders1.Images.IndexOfKey(iconKey) == -1)
                         {
-                            this.imgFolders1.Images.Add(str, this.imgLarge.Icon(this.imgLarge.IconIndex(str3, true)));
+                            this.imgFolders1.Images.Add(iconKey, this.imgLarge.Icon(this.imgLarge.IconIndex(subDir, true)));
                         }
-                        this.listView1.Items.Add(str, str3, str);
+                        this.listView1.Items.Add(iconKey, subDir, iconKey);
                         this.listView1.Items[this.listView1.Items.Count - 1].Checked = true;
                     }
                     catch (Exception)
