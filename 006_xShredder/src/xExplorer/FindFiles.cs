@@ -1133,16 +1133,16 @@ namespace xExplorer
         }
 
         private void MnuSearch_Opening(object sender, CancelEventArgs e) {
-            bool flag1 = false;
+            bool hasItems = false;
             if (this.listView2.Items.Count == 0) {
-                flag1 = false;
+                hasItems = false;
             } else {
-                flag1 = true;
+                hasItems = true;
             }
-            this.Shredding1.Enabled = flag1;
-            this.Fileop1.Enabled = flag1;
-            this.Open_1.Enabled = flag1;
-            this.Sel2.Enabled = flag1;
+            this.Shredding1.Enabled = hasItems;
+            this.Fileop1.Enabled = hasItems;
+            this.Open_1.Enabled = hasItems;
+            this.Sel2.Enabled = hasItems;
             if (this.listView2.SelectedItems.Count > 0) {
                 this.Open_1.Enabled = true;
             } else {
@@ -1343,8 +1343,8 @@ namespace xExplorer
             {
                 try
                 {
-                    string text1 = Path.GetExtension(item1.Text.ToLower());
-                    if (text1.ToLower() == Fext.ToLower())
+                    string extension = Path.GetExtension(item1.Text.ToLower());
+                    if (extension.ToLower() == Fext.ToLower())
                     {
                         item1.Checked = true;
                         item1.EnsureVisible();
@@ -1362,8 +1362,8 @@ namespace xExplorer
             {
                 try
                 {
-                    string text1 = item1.Text.Remove(source.Length);
-                    if (text1.ToLower() == source.ToLower())
+                    string start = item1.Text.Remove(source.Length);
+                    if (start.ToLower() == source.ToLower())
                     {
                         item1.Checked = true;
                         item1.EnsureVisible();
@@ -1493,18 +1493,18 @@ namespace xExplorer
 
         private void MenuTreeView1_Opening(object sender, CancelEventArgs e)
         {
-            bool flag1 = false;
+            bool hasNodes = false;
             if (this.treeView1.Nodes.Count == 0)
             {
-                flag1 = false;
+                hasNodes = false;
             }
             else
             {
-                flag1 = true;
+                hasNodes = true;
             }
-            this.Open_2.Enabled = flag1;
-            this.Shredding2.Enabled = flag1;
-            this.Sel_2.Enabled = flag1;
+            this.Open_2.Enabled = hasNodes;
+            this.Shredding2.Enabled = hasNodes;
+            this.Sel_2.Enabled = hasNodes;
             if (this.treeView1.SelectedNode == null)
             {
                 this.Open_2.Enabled = false;
@@ -1575,10 +1575,10 @@ namespace xExplorer
 
         private void CheckforFilename(TreeNode treeNode, string Searchstring)
         {
-            string text1 = treeNode.Text;
-            text1 = Path.GetFileName(text1);
-            if (text1.Length > Searchstring.Length) text1 = text1.Remove(Searchstring.Length);
-            if (text1.ToLower() == Searchstring.ToLower())
+            string name = treeNode.Text;
+            name = Path.GetFileName(name);
+            if (name.Length > Searchstring.Length) name = name.Remove(Searchstring.Length);
+            if (name.ToLower() == Searchstring.ToLower())
             {
                 treeNode.Checked = true;
             }
@@ -1603,9 +1603,9 @@ namespace xExplorer
 
         private void CheckforFileExt(TreeNode treeNode, string Extension)
         {
-            string text1 = treeNode.Text;
-            text1 = Path.GetExtension(treeNode.Text);
-            if (text1.ToLower() == Extension.ToLower())
+            string ext = treeNode.Text;
+            ext = Path.GetExtension(treeNode.Text);
+            if (ext.ToLower() == Extension.ToLower())
             {
                 treeNode.Checked = true;
             }
