@@ -1796,15 +1796,15 @@ namespace xExplorer
             {
                 this.BoxFilter1.Visible = false;
                 this.textBox1.Text = "";
-                for (int num1 = 0; num1 <= (this.filterlistbox1.CheckedItems.Count - 1); num1++)
+                for (int i = 0; i <= (this.filterlistbox1.CheckedItems.Count - 1); i++)
                 {
-                    if (!this.textBox1.Text.Contains(this.filterlistbox1.CheckedItems[num1].ToString()))
+                    if (!this.textBox1.Text.Contains(this.filterlistbox1.CheckedItems[i].ToString()))
                     {
                         if ((this.textBox1.Text.Length > 0) && !this.textBox1.Text.EndsWith(";"))
                         {
                             this.textBox1.Text = this.textBox1.Text + ";";
                         }
-                        this.textBox1.Text = this.textBox1.Text + this.filterlistbox1.CheckedItems[num1].ToString();
+                        this.textBox1.Text = this.textBox1.Text + this.filterlistbox1.CheckedItems[i].ToString();
                     }
                 }
                 if (this.filterlistbox1.Items.Count == 0)
@@ -1823,16 +1823,16 @@ namespace xExplorer
 
         private void button5_Click(object sender, EventArgs e)
         {
-            string[] textArray1 = new string[this.filterlistbox1.CheckedItems.Count];
-            for (int num1 = 0; num1 <= (this.filterlistbox1.CheckedItems.Count - 1); num1++)
+            string[] masks = new string[this.filterlistbox1.CheckedItems.Count];
+            for (int i = 0; i <= (this.filterlistbox1.CheckedItems.Count - 1); i++)
             {
-                textArray1[num1] = this.filterlistbox1.CheckedItems[num1].ToString();
+                masks[i] = this.filterlistbox1.CheckedItems[i].ToString();
             }
             try
             {
-                if (textArray1.Length > 0)
+                if (masks.Length > 0)
                 {
-                    File.WriteAllLines(this.WorkDir + "xPlorer_filter.ini", textArray1);
+                    File.WriteAllLines(this.WorkDir + "xPlorer_filter.ini", masks);
                     this.loadFileExt(this.WorkDir);
                 }
             }
@@ -1865,8 +1865,8 @@ namespace xExplorer
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    string text1 = this.textBox2.Text.Trim();
-                    if (text1.Length == 0)
+                    string mask = this.textBox2.Text.Trim();
+                    if (mask.Length == 0)
                     {
                         this.textBox2.Enabled = false;
                         this.button6.Enabled = true;
@@ -1876,15 +1876,15 @@ namespace xExplorer
                     }
                     else
                     {
-                        bool flag1 = true;
-                        for (int num1 = 0; num1 <= (this.filterlistbox1.Items.Count - 1); num1++)
+                        bool isNew = true;
+                        for (int i = 0; i <= (this.filterlistbox1.Items.Count - 1); i++)
                         {
-                            if (this.filterlistbox1.Items[num1].ToString().Trim().ToLower() == text1.ToLower())
+                            if (this.filterlistbox1.Items[i].ToString().Trim().ToLower() == mask.ToLower())
                             {
-                                flag1 = false;
+                                isNew = false;
                             }
                         }
-                        if (flag1)
+                        if (isNew)
                         {
                             this.filterlistbox1.Items.Add(this.textBox2.Text, true);
                         }
