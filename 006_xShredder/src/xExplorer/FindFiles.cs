@@ -2344,7 +2344,7 @@ namespace xExplorer
             this.mnuFolder1.Name = "mnuFolder1";
             this.mnuFolder1.Size = new System.Drawing.Size(0xa2, 0x68);
             this.mnuFolder1.Opening += new CancelEventHandler(this.mnuFolder1_Opening);
-            this.open1.Image = (System.Drawing.Image)(global::xExplorer.Properties.Resources.files);
+            this.open1.Image = global::xExplorer.Properties.Resources.files;
             this.open1.Name = "open1";
             this.open1.Size = new System.Drawing.Size(0xa1, 0x16);
             this.open1.Text = "Öffnen";
