@@ -24,7 +24,7 @@ namespace xExplorer
         private ToolStripStatusLabel lblStatus1;
         private ToolStripButton toolStripButton2;
         private Fileutils.Security.Shredder Shredder = new Fileutils.Security.Shredder();
-        private long MB;
+        private long FoundBytes;
         private bool StopSearch;
         private bool isRunning;
         private Panel panel1;
@@ -152,7 +152,7 @@ namespace xExplorer
         {
             this.StopSearch = false;
             this.isRunning = false;
-            this.MB = 0L;
+            this.FoundBytes = 0L;
             this.DefaultLang = "Deutsch";
             this.InitializeComponent();
             this.WorkDir = sWorkdir;
@@ -555,7 +555,7 @@ namespace xExplorer
                             item1.SubItems.Add(folder);
                             if (this.cbFsize1.SelectedIndex == 0)
                             {
-                                this.MB += info1.Length;
+                                this.FoundBytes += info1.Length;
                                 this.listView2.Items.Add(item1);
                                 if (!this.treeView1.Nodes.ContainsKey((root.FullName + " (" + Dateifilter + ")")))
                                 {
@@ -596,7 +596,7 @@ namespace xExplorer
                                 }
                                 if (sizeMatches)
                                 {
-                                    this.MB += info1.Length;
+                                    this.FoundBytes += info1.Length;
                                     this.listView2.Items.Add(item1);
 
                                     if (!this.treeView1.Nodes.ContainsKey(root.FullName + " (" + Dateifilter + ")"))
@@ -615,7 +615,7 @@ namespace xExplorer
                     }
 
                     this.lblFound1.Text = this.listView2.Items.Count.ToString() + this.lang.Load_Language(this.DefaultLang, 0x150);
-                    this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(this.MB);
+                    this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(this.FoundBytes);
                     skip = false;
                 }
             }
@@ -630,7 +630,7 @@ namespace xExplorer
                     }
                     this.lblStatus1.Text = subDir.FullName;
                     this.lblFound1.Text = this.listView2.Items.Count.ToString() + this.lang.Load_Language(this.DefaultLang, 0x150);
-                    this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(this.MB);
+                    this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(this.FoundBytes);
                     if (recurse)
                     {
                         // a folder that fails part-way does not end the walk of its siblings
@@ -674,8 +674,8 @@ namespace xExplorer
                     this.listView2.BeginUpdate();
                     this.listView2.Items.Clear();
                     this.listView2.EndUpdate();
-                    this.MB = 0L;
-                    this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(this.MB);
+                    this.FoundBytes = 0L;
+                    this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(this.FoundBytes);
                     this.lblFound1.Text = this.listView2.Items.Count.ToString() + this.lang.Load_Language(this.DefaultLang, 0x150);
                 }
             }
@@ -793,7 +793,7 @@ namespace xExplorer
                 }
                 this.toolStripButton5.Enabled = false;
                 this.Progressbar1.Value = 0;
-                this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(this.MB);
+                this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(this.FoundBytes);
                 this.lblFound1.Text = this.listView2.Items.Count.ToString() + this.lang.Load_Language(this.DefaultLang, 0x150);
             }
             catch (Exception)
@@ -961,7 +961,7 @@ namespace xExplorer
             this.listView2.EndUpdate();
             this.lblBytes1.Text = this.Shredder.Switch_to_fileSize(0L);
             this.lblFound1.Text = this.listView2.Items.Count.ToString() + this.lang.Load_Language(this.DefaultLang, 0x150);
-            this.MB = 0L;
+            this.FoundBytes = 0L;
             this.toolStripButton1.Enabled = false;
         }
 
