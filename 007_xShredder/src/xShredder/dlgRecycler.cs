@@ -149,7 +149,7 @@ namespace xShredder
             // Each name is appended straight to a drive name such as C:\, giving C:\RECYCLER.
             // Every one that exists on a drive is processed in turn.
             string sRecycler = "RECYCLER";            
-            string DreamSceneRecycler = "Recycled";
+            string sRecycled = "Recycled";
             string sRecycle = "Recycle.bin";
             string sRecycleBin = "$RECYCLE.BIN";
 
@@ -171,9 +171,9 @@ namespace xShredder
                         this.ShredRecycler(drv.Name + sRecycler);
                     }
 
-                    if (Directory.Exists(drv.Name + DreamSceneRecycler))
+                    if (Directory.Exists(drv.Name + sRecycled))
                     {
-                        this.ShredRecycler(drv.Name + DreamSceneRecycler);
+                        this.ShredRecycler(drv.Name + sRecycled);
                     }
 
                     if (Directory.Exists(drv.Name + sRecycle))
