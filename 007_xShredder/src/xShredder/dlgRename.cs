@@ -171,43 +171,43 @@ namespace xShredder
                 return;
             }
 
-            Boolean isChanged = false;
+            Boolean isInvalid = false;
 
             if (this.textBox1.Text.Contains("\\"))
             {
-                isChanged = true;
+                isInvalid = true;
             }
             if (this.textBox1.Text.Contains("/"))
             {
-                isChanged = true;
+                isInvalid = true;
             }
             if (this.textBox1.Text.Contains(":"))
             {
-                isChanged = true;
+                isInvalid = true;
             }
             if (this.textBox1.Text.Contains("?"))
             {
-                isChanged = true;
+                isInvalid = true;
             }
             if (this.textBox1.Text.Contains("<"))
             {
-                isChanged = true;
+                isInvalid = true;
             }
             if (this.textBox1.Text.Contains(">"))
             {
-                isChanged = true;
+                isInvalid = true;
             }
             if (this.textBox1.Text.Contains("|"))
             {
-                isChanged = true;
+                isInvalid = true;
             }
             // Together with the checks above, this rejects \ / : ? < > | * and the double quote.
             if (this.textBox1.Text.Contains("*") || this.textBox1.Text.Contains("\""))
             {
-                isChanged = true;
+                isInvalid = true;
             }
 
-            if (isChanged)
+            if (isInvalid)
             {
                 MessageBox.Show(this,Lng.Load_Language(this.Sprache,47),"xShredder",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 // Setting Text raises TextChanged again. The original name is a bare file name
