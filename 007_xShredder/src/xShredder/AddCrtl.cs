@@ -76,7 +76,7 @@ namespace xShredder
             string KeyIndex = SystemImageList.IconIndex(filename, true).ToString();
             // IndexOfKey returns -1 for a missing key. Because GetFiles clears ShellImg before
             // each listing, the cache only ever holds icons for the current folder.
-            bool iExits = ShellImg.Images.IndexOfKey(KeyIndex.ToString()) != -1;
+            bool iExits = ShellImg.Images.IndexOfKey(KeyIndex) != -1;
 
             if (!iExits){
                 ShellImg.Images.Add(KeyIndex, SystemImageList.Icon(SystemImageList.IconIndex(filename, Directory.Exists(filename))));
