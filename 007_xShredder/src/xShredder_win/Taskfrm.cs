@@ -4,7 +4,6 @@ namespace xShredder_win
     using System.ComponentModel;
     using System.Drawing;
     using System.IO;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
     
     
@@ -69,27 +68,26 @@ namespace xShredder_win
         
         public Taskfrm()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
             }
         }
 
-        private void dp()
+        private void DisposeComponents()
         {
-            IContainer arg_0B_0 = this.components;
-            if (arg_0B_0 != null)
+            if (this.components != null)
             {
-                arg_0B_0.Dispose();
+                this.components.Dispose();
             }
         }
         
@@ -614,13 +612,13 @@ namespace xShredder_win
             }
         }
         
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             try
             {
                 if (disposing)
                 {
-                    this.dp();
+                    this.DisposeComponents();
                 }
             }
             finally
