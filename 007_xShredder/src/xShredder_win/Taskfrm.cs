@@ -349,36 +349,33 @@ namespace xShredder_win
         {
             this.isFirstRuntime = true;
             this.SetLanguage(Taskfrm.Lang);
-            int num = this.lvTask1.Width / 4;
-            this.columnHeader2.Width = num;
-            this.columnHeader3.Width = num;
-            this.columnHeader4.Width = num;
+            int columnWidth = this.lvTask1.Width / 4;
+            this.columnHeader2.Width = columnWidth;
+            this.columnHeader3.Width = columnWidth;
+            this.columnHeader4.Width = columnWidth;
             this.InitEraseJops(Taskfrm.sLV);
             this.isFirstRuntime = false;
         }
         
         private int GetLvIndex(string EraseFile)
         {
-            int num = -1;
-            string text = Path.GetFileName(EraseFile);
-            text = Path.GetFileNameWithoutExtension(text);
-            int num2 = 0;
-            int result;
-            if (num2 < this.lvTask1.Items.Count)
+            int index = -1;
+            string jobName = Path.GetFileName(EraseFile);
+            jobName = Path.GetFileNameWithoutExtension(jobName);
+            int i = 0;
+            if (i < this.lvTask1.Items.Count)
             {
-                while (!(text == this.lvTask1.Items[num2].SubItems[2].Text))
+                while (!(jobName == this.lvTask1.Items[i].SubItems[2].Text))
                 {
-                    num2++;
-                    if (num2 >= this.lvTask1.Items.Count)
+                    i++;
+                    if (i >= this.lvTask1.Items.Count)
                     {
-                        result = -1;
-                        return result;
+                        return -1;
                     }
                 }
-                num = num2;
+                index = i;
             }
-            result = num;
-            return result;
+            return index;
         }
         
         private void ReadErserJops(string EraserFile)
@@ -386,14 +383,14 @@ namespace xShredder_win
             Font font = null;
             try
             {
-                string[] array = File.ReadAllLines(EraserFile);
-                for (int i = 0; i < checked((int)array.LongLength); i++)
+                string[] lines = File.ReadAllLines(EraserFile);
+                for (int i = 0; i < lines.Length; i++)
                 {
-                    int lvIndex = this.GetLvIndex(array[i]);
+                    int lvIndex = this.GetLvIndex(lines[i]);
                     if (lvIndex != -1)
                     {
                         font = new Font(this.lvTask1.Font, FontStyle.Bold);
-                        this.lvTask1.Items[lvIndex].SubItems[1].Text = array[i + 1];
+                        this.lvTask1.Items[lvIndex].SubItems[1].Text = lines[i + 1];
                         this.lvTask1.Items[lvIndex].Checked = true;
                         this.lvTask1.Items[lvIndex].Font = font;
                         this.lvTask1.Items[lvIndex].ForeColor = Color.Maroon;
@@ -410,7 +407,7 @@ namespace xShredder_win
         private void InitEraseJops(ListView lvShredder)
         {
             Taskfrm.UserFile = Taskfrm.UserDir + "xShredder Tasks.tsk";
-            int num = 0;
+            int i = 0;
             if (0 < lvShredder.Items.Count)
             {
                 do
@@ -418,16 +415,15 @@ namespace xShredder_win
                     ListViewItem listViewItem = new ListViewItem();
                     listViewItem.Text = Taskfrm.Sprache.Load_Language(Taskfrm.Lang, 970);
                     listViewItem.Checked = false;
-                    Color backColor = lvShredder.Items[num].BackColor;
-                    listViewItem.BackColor = backColor;
+                    listViewItem.BackColor = lvShredder.Items[i].BackColor;
                     listViewItem.SubItems.Add("12:00:00");
-                    listViewItem.SubItems.Add(lvShredder.Items[num].Text);
-                    listViewItem.SubItems.Add(lvShredder.Items[num].SubItems[1].Text);
-                    listViewItem.ImageIndex = lvShredder.Items[num].ImageIndex;
+                    listViewItem.SubItems.Add(lvShredder.Items[i].Text);
+                    listViewItem.SubItems.Add(lvShredder.Items[i].SubItems[1].Text);
+                    listViewItem.ImageIndex = lvShredder.Items[i].ImageIndex;
                     this.lvTask1.Items.Add(listViewItem);
-                    num++;
+                    i++;
                 }
-                while (num < lvShredder.Items.Count);
+                while (i < lvShredder.Items.Count);
             }
             if (File.Exists(Taskfrm.UserFile))
             {
@@ -468,10 +464,10 @@ namespace xShredder_win
         
         private void Taskfrm_Resize(object sender, EventArgs e)
         {
-            int num = this.lvTask1.Width / 4;
-            this.columnHeader2.Width = num;
-            this.columnHeader3.Width = num;
-            this.columnHeader4.Width = num;
+            int columnWidth = this.lvTask1.Width / 4;
+            this.columnHeader2.Width = columnWidth;
+            this.columnHeader3.Width = columnWidth;
+            this.columnHeader4.Width = columnWidth;
         }
         
         private void Exit1_Click(object sender, EventArgs e)
