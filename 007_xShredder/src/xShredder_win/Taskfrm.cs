@@ -479,21 +479,19 @@ namespace xShredder_win
         {
             if (!this.isFirstRuntime)
             {
-                Font font = new Font(this.lvTask1.Font, FontStyle.Bold);
-                Font font2 = new Font(this.lvTask1.Font, FontStyle.Regular);
+                Font boldFont = new Font(this.lvTask1.Font, FontStyle.Bold);
+                Font regularFont = new Font(this.lvTask1.Font, FontStyle.Regular);
                 if (e.Item.Checked)
                 {
                     e.Item.SubItems[0].Text = Taskfrm.Sprache.Load_Language(Taskfrm.Lang, 969);
-                    e.Item.Font = font;
-                    Color maroon = Color.Maroon;
-                    e.Item.ForeColor = maroon;
+                    e.Item.Font = boldFont;
+                    e.Item.ForeColor = Color.Maroon;
                 }
                 else
                 {
                     e.Item.SubItems[0].Text = Taskfrm.Sprache.Load_Language(Taskfrm.Lang, 970);
-                    e.Item.Font = font2;
-                    Color black = Color.Black;
-                    e.Item.ForeColor = black;
+                    e.Item.Font = regularFont;
+                    e.Item.ForeColor = Color.Black;
                 }
             }
         }
@@ -527,16 +525,13 @@ namespace xShredder_win
                 if (!this.isFirstRuntime)
                 {
                     Font font = new Font(this.lvTask1.Font, FontStyle.Bold);
-                    new Font(this.lvTask1.Font, FontStyle.Regular);
-                    new ListViewItem();
                     ListViewItem listViewItem = this.lvTask1.SelectedItems[0];
                     bool wasChecked = listViewItem.Checked;
                     listViewItem.Checked = true;
                     if (listViewItem.Checked)
                     {
                         dlgTimer dlgTimer = new dlgTimer();
-                        DateTime value = Convert.ToDateTime(listViewItem.SubItems[1].Text);
-                        dlgTimer.dateTimePicker1.Value = value;
+                        dlgTimer.dateTimePicker1.Value = Convert.ToDateTime(listViewItem.SubItems[1].Text);
                         dlgTimer.button1.Text = Taskfrm.Sprache.Load_Language(Taskfrm.Lang, 928);
                         dlgTimer.button2.Text = Taskfrm.Sprache.Load_Language(Taskfrm.Lang, 857);
                         dlgTimer.label1.Text = Taskfrm.Sprache.Load_Language(Taskfrm.Lang, 973);
@@ -545,8 +540,7 @@ namespace xShredder_win
                         {
                             listViewItem.SubItems[0].Text = Taskfrm.Sprache.Load_Language(Taskfrm.Lang, 969);
                             listViewItem.Font = font;
-                            Color maroon = Color.Maroon;
-                            listViewItem.ForeColor = maroon;
+                            listViewItem.ForeColor = Color.Maroon;
                             listViewItem.SubItems[1].Text = dlgTimer.dateTimePicker1.Text;
                         }
                         else
@@ -577,16 +571,13 @@ namespace xShredder_win
                 if (!this.isFirstRuntime)
                 {
                     Font font = new Font(this.lvTask1.Font, FontStyle.Bold);
-                    new Font(this.lvTask1.Font, FontStyle.Regular);
-                    new ListViewItem();
                     ListViewItem listViewItem = this.lvTask1.SelectedItems[0];
                     bool wasChecked = listViewItem.Checked;
                     listViewItem.Checked = true;
                     if (listViewItem.Checked)
                     {
                         dlgTimer dlgTimer = new dlgTimer();
-                        DateTime value = Convert.ToDateTime(listViewItem.SubItems[1].Text);
-                        dlgTimer.dateTimePicker1.Value = value;
+                        dlgTimer.dateTimePicker1.Value = Convert.ToDateTime(listViewItem.SubItems[1].Text);
                         dlgTimer.button1.Text = Taskfrm.Sprache.Load_Language(Taskfrm.Lang, 928);
                         dlgTimer.button2.Text = Taskfrm.Sprache.Load_Language(Taskfrm.Lang, 857);
                         dlgTimer.label1.Text = Taskfrm.Sprache.Load_Language(Taskfrm.Lang, 973);
@@ -595,8 +586,7 @@ namespace xShredder_win
                         {
                             listViewItem.SubItems[0].Text = Taskfrm.Sprache.Load_Language(Taskfrm.Lang, 969);
                             listViewItem.Font = font;
-                            Color maroon = Color.Maroon;
-                            listViewItem.ForeColor = maroon;
+                            listViewItem.ForeColor = Color.Maroon;
                             listViewItem.SubItems[1].Text = dlgTimer.dateTimePicker1.Text;
                         }
                         else
