@@ -309,7 +309,7 @@ namespace xShredder_win
             this.CBMethode1.Name = "CBMethode1";
             this.CBMethode1.Size = new System.Drawing.Size(236, 21);
             this.CBMethode1.TabIndex = 1;
-            this.CBMethode1.SelectedIndexChanged += new System.EventHandler(this.cbCombo1_SelectedIndexChanged);
+            this.CBMethode1.SelectedIndexChanged += new System.EventHandler(this.CBMethode1_SelectedIndexChanged);
             // 
             // label6
             // 

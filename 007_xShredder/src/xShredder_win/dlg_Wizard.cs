@@ -602,7 +602,7 @@ namespace xShredder_win
             }
 
         }
-        private void cbCombo1_SelectedIndexChanged(object sender, EventArgs e)
+        private void CBMethode1_SelectedIndexChanged(object sender, EventArgs e)
         {
             cbMethode = (short)CBMethode1.SelectedIndex;
         }
