@@ -628,7 +628,7 @@ namespace xShredder_win
 
             int counter;
             long dateisumme;
-            int abc;
+            int itemIndex;
             int count;
             SystemImagelist.GetFileInfos gfi;
             string UsersPrefetch;
@@ -822,14 +822,14 @@ namespace xShredder_win
 
             #endregion
             #region "Verzeichnis"
-            for (abc = 0; abc < lsbSfiles.Items.Count && !(FileShredder.StopDiskShredder); abc++)
+            for (itemIndex = 0; itemIndex < lsbSfiles.Items.Count && !(FileShredder.StopDiskShredder); itemIndex++)
             {
-                if (Directory.Exists(lsbSfiles.Items[abc].ToString()))
+                if (Directory.Exists(lsbSfiles.Items[itemIndex].ToString()))
                 {
                     try
                     {
-                        FileShredder.ShredEmptyDirectory(lsbSfiles.Items[abc].ToString(), true);
-                        System.IO.Directory.CreateDirectory(lsbSfiles.Items[abc].ToString());
+                        FileShredder.ShredEmptyDirectory(lsbSfiles.Items[itemIndex].ToString(), true);
+                        System.IO.Directory.CreateDirectory(lsbSfiles.Items[itemIndex].ToString());
                     }
                     catch (Exception)
                     {
