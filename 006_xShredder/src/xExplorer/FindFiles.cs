@@ -466,11 +466,11 @@ namespace xExplorer
             string folderIconKey = "0";
             bool skip = false;
             System.IO.FileInfo[] files = null;
-            ListViewItem item1;
+            ListViewItem fileItem;
             string attributes;
             string folder;
-            TreeNode node1;
-            TreeNode node2;
+            TreeNode fileNode;
+            TreeNode sizedFileNode;
 
             int iconIndex;
             iconIndex = this.imgLarge.IconIndex(root.FullName, true);
@@ -497,107 +497,107 @@ namespace xExplorer
             }
             if (files != null)
             {
-                foreach (FileInfo info1 in files)
+                foreach (FileInfo file in files)
                 {
                     Application.DoEvents();
                     if (this.StopSearch)
                     {
                         break;
                     }
-                    if (!this.checkIsExists(info1))
+                    if (!this.checkIsExists(file))
                     {
-                        if (this.checkBox1.Checked && (((info1.Attributes & FileAttributes.System) > 0) | ((info1.Attributes & FileAttributes.Hidden) > 0)))
+                        if (this.checkBox1.Checked && (((file.Attributes & FileAttributes.System) > 0) | ((file.Attributes & FileAttributes.Hidden) > 0)))
                         {
                             skip = true;
                         }
                         if (!skip)
                         {
-                            iconIndex = this.imgLarge.IconIndex(info1.FullName, true);
+                            iconIndex = this.imgLarge.IconIndex(file.FullName, true);
                             fileIconKey = iconIndex.ToString();
                             if (this.imgFolders3.Images.IndexOfKey(fileIconKey) == -1)
                             {
-                                this.imgFolders3.Images.Add(fileIconKey, this.imgLarge.Icon(this.imgLarge.IconIndex(info1.FullName, true)));
+                                this.imgFolders3.Images.Add(fileIconKey, this.imgLarge.Icon(this.imgLarge.IconIndex(file.FullName, true)));
                             }
                             if (this.imgFolders2.Images.IndexOfKey(fileIconKey) == -1)
                             {
-                                this.imgFolders2.Images.Add(fileIconKey, this.imgLarge1.Icon(this.imgLarge1.IconIndex(info1.FullName, true)));
+                                this.imgFolders2.Images.Add(fileIconKey, this.imgLarge1.Icon(this.imgLarge1.IconIndex(file.FullName, true)));
                             }
-                            item1 = new ListViewItem();
-                            item1.Text = info1.Name;
-                            item1.ImageKey = fileIconKey;
-                            item1.SubItems.Add(infos.TypeName(info1.FullName));
-                            item1.SubItems.Add(this.Shredder.Switch_to_fileSize(info1.Length));
-                            attributes = this.Shredder.Format_FileAttrib(info1);
+                            fileItem = new ListViewItem();
+                            fileItem.Text = file.Name;
+                            fileItem.ImageKey = fileIconKey;
+                            fileItem.SubItems.Add(infos.TypeName(file.FullName));
+                            fileItem.SubItems.Add(this.Shredder.Switch_to_fileSize(file.Length));
+                            attributes = this.Shredder.Format_FileAttrib(file);
                             if (attributes.Contains("R"))
                             {
-                                item1.ForeColor = System.Drawing.Color.Red;
+                                fileItem.ForeColor = System.Drawing.Color.Red;
                             }
                             if (attributes.Contains("S") | attributes.Contains("H"))
                             {
-                                item1.ForeColor = System.Drawing.Color.DarkGray;
-                                item1.Font = new System.Drawing.Font(this.listView2.Font, FontStyle.Bold | FontStyle.Italic | FontStyle.Strikeout);
+                                fileItem.ForeColor = System.Drawing.Color.DarkGray;
+                                fileItem.Font = new System.Drawing.Font(this.listView2.Font, FontStyle.Bold | FontStyle.Italic | FontStyle.Strikeout);
                             }
-                            if (this.checkBox3.Checked && this.Shredder.isFileInUse(info1))
+                            if (this.checkBox3.Checked && this.Shredder.isFileInUse(file))
                             {
                                 attributes = this.lang.Load_Language(this.DefaultLang, 0x39e);
                             }
                             if (attributes.Contains(this.lang.Load_Language(this.DefaultLang, 0x39e)))
                             {
-                                item1.ForeColor = System.Drawing.Color.Maroon;
+                                fileItem.ForeColor = System.Drawing.Color.Maroon;
                             }
-                            item1.SubItems.Add(attributes);
-                            item1.SubItems.Add(info1.CreationTime.ToString() + " > " + info1.LastAccessTime.ToString());
-                            folder = Path.GetDirectoryName(info1.FullName);
+                            fileItem.SubItems.Add(attributes);
+                            fileItem.SubItems.Add(file.CreationTime.ToString() + " > " + file.LastAccessTime.ToString());
+                            folder = Path.GetDirectoryName(file.FullName);
                             if (folder.Length > 3)
                             {
                                 folder = folder + @"\";
                             }
-                            item1.SubItems.Add(folder);
+                            fileItem.SubItems.Add(folder);
                             if (this.cbFsize1.SelectedIndex == 0)
                             {
-                                this.FoundBytes += info1.Length;
-                                this.listView2.Items.Add(item1);
+                                this.FoundBytes += file.Length;
+                                this.listView2.Items.Add(fileItem);
                                 if (!this.treeView1.Nodes.ContainsKey((root.FullName + " (" + Dateifilter + ")")))
                                 {
                                     this.treeView1.Nodes.Add(root.FullName + " (" + Dateifilter + ")", root.FullName + " (" + Dateifilter + ")", fileIconKey, folderIconKey).ToolTipText = root.FullName;
                                 }
                                 if (this.treeView1.Nodes.ContainsKey(root.FullName + " (" + Dateifilter + ")"))
                                 {
-                                    node1 = this.treeView1.Nodes[root.FullName + " (" + Dateifilter + ")"].Nodes.Add(info1.FullName, info1.Name, fileIconKey, fileIconKey);
+                                    fileNode = this.treeView1.Nodes[root.FullName + " (" + Dateifilter + ")"].Nodes.Add(file.FullName, file.Name, fileIconKey, fileIconKey);
                                     if (attributes.Contains(this.lang.Load_Language(this.DefaultLang, 0x39e)))
                                     {
-                                        node1.NodeFont = new System.Drawing.Font(this.treeView1.Font, FontStyle.Bold | FontStyle.Italic | FontStyle.Strikeout);
-                                        node1.Checked = false;
-                                        node1.ForeColor = System.Drawing.Color.Maroon;
-                                        node1.ToolTipText = info1.FullName;
-                                        node1.Text = this.lang.Load_Language(this.DefaultLang, 0x39e) + " -->> " + info1.Name;
+                                        fileNode.NodeFont = new System.Drawing.Font(this.treeView1.Font, FontStyle.Bold | FontStyle.Italic | FontStyle.Strikeout);
+                                        fileNode.Checked = false;
+                                        fileNode.ForeColor = System.Drawing.Color.Maroon;
+                                        fileNode.ToolTipText = file.FullName;
+                                        fileNode.Text = this.lang.Load_Language(this.DefaultLang, 0x39e) + " -->> " + file.Name;
                                     }
                                     else
                                     {
-                                        node1.Checked = true;
-                                        node1.ToolTipText = info1.FullName;
+                                        fileNode.Checked = true;
+                                        fileNode.ToolTipText = file.FullName;
                                     }
                                 }
                             }
                             if (this.cbFsize1.SelectedIndex > 0)
                             {
                                 bool sizeMatches = false;
-                                if ((this.cbFsize1.SelectedIndex == 1) && (info1.Length > Convert.ToInt64(this.numericUpDown1.Value)))
+                                if ((this.cbFsize1.SelectedIndex == 1) && (file.Length > Convert.ToInt64(this.numericUpDown1.Value)))
                                 {
                                     sizeMatches = true;
                                 }
-                                if ((this.cbFsize1.SelectedIndex == 2) && (info1.Length < Convert.ToInt64(this.numericUpDown1.Value)))
+                                if ((this.cbFsize1.SelectedIndex == 2) && (file.Length < Convert.ToInt64(this.numericUpDown1.Value)))
                                 {
                                     sizeMatches = true;
                                 }
-                                if ((this.cbFsize1.SelectedIndex == 3) && (info1.Length == Convert.ToInt64(this.numericUpDown1.Value)))
+                                if ((this.cbFsize1.SelectedIndex == 3) && (file.Length == Convert.ToInt64(this.numericUpDown1.Value)))
                                 {
                                     sizeMatches = true;
                                 }
                                 if (sizeMatches)
                                 {
-                                    this.FoundBytes += info1.Length;
-                                    this.listView2.Items.Add(item1);
+                                    this.FoundBytes += file.Length;
+                                    this.listView2.Items.Add(fileItem);
 
                                     if (!this.treeView1.Nodes.ContainsKey(root.FullName + " (" + Dateifilter + ")"))
                                     {
@@ -605,9 +605,9 @@ namespace xExplorer
                                     }
                                     if (this.treeView1.Nodes.ContainsKey(root.FullName + " (" + Dateifilter + ")"))
                                     {
-                                        node2 = this.treeView1.Nodes[root.FullName + " (" + Dateifilter + ")"].Nodes.Add(info1.FullName, info1.Name, fileIconKey, fileIconKey);
-                                        node2.ToolTipText = info1.FullName;
-                                        node2.Checked = true;
+                                        sizedFileNode = this.treeView1.Nodes[root.FullName + " (" + Dateifilter + ")"].Nodes.Add(file.FullName, file.Name, fileIconKey, fileIconKey);
+                                        sizedFileNode.ToolTipText = file.FullName;
+                                        sizedFileNode.Checked = true;
                                     }
                                 }
                             }
