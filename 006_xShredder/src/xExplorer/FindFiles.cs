@@ -810,18 +810,18 @@ namespace xExplorer
                 treeNode.Checked = false;
                 treeNode.NodeFont = new System.Drawing.Font(this.treeView1.Font, (FontStyle.Italic | FontStyle.Strikeout));
             }
-            foreach (TreeNode node1 in treeNode.Nodes)
+            foreach (TreeNode childNode in treeNode.Nodes)
             {
-                updateTreeList(node1);
+                updateTreeList(childNode);
             }
         }
 
         private void CheckupdateTreeView(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
-            foreach (TreeNode node1 in nodes)
+            foreach (TreeNode node in nodes)
             {
-                updateTreeList(node1);
+                updateTreeList(node);
             }
         }
 
@@ -864,8 +864,8 @@ namespace xExplorer
                 writer1.Flush();
                 writer1.Close();
             }
-            foreach (TreeNode node1 in treeNode.Nodes) {
-                MakeTreeList(node1, FileHolder);
+            foreach (TreeNode childNode in treeNode.Nodes) {
+                MakeTreeList(childNode, FileHolder);
             }
         }
 
@@ -873,8 +873,8 @@ namespace xExplorer
         {
 
             TreeNodeCollection nodes = treeView.Nodes;
-            foreach (TreeNode node1 in nodes) {
-                MakeTreeList(node1, FileHolder);
+            foreach (TreeNode node in nodes) {
+                MakeTreeList(node, FileHolder);
             }
         }
 
@@ -1533,18 +1533,18 @@ namespace xExplorer
         private void CheckItAll(TreeNode treeNode, bool ischecked)
         {
             treeNode.Checked = ischecked;
-            foreach (TreeNode node1 in treeNode.Nodes)
+            foreach (TreeNode childNode in treeNode.Nodes)
             {
-                this.CheckItAll(node1, ischecked);
+                this.CheckItAll(childNode, ischecked);
             }
         }
 
         private void CheckOrUncheckAll(TreeView treeView, bool ischecked)
         {
             TreeNodeCollection nodes = treeView.Nodes;
-            foreach (TreeNode node1 in nodes)
+            foreach (TreeNode node in nodes)
             {
-                this.CheckItAll(node1, ischecked);
+                this.CheckItAll(node, ischecked);
             }
         }
 
@@ -1558,18 +1558,18 @@ namespace xExplorer
             {
                 treeNode.Checked = true;
             }
-            foreach (TreeNode node1 in treeNode.Nodes)
+            foreach (TreeNode childNode in treeNode.Nodes)
             {
-                this.CheckIt(node1);
+                this.CheckIt(childNode);
             }
         }
 
         private void InvertAll(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
-            foreach (TreeNode node1 in nodes)
+            foreach (TreeNode node in nodes)
             {
-                this.CheckIt(node1);
+                this.CheckIt(node);
             }
         }
 
@@ -1586,18 +1586,18 @@ namespace xExplorer
             {
                 treeNode.Checked = false;
             }
-            foreach (TreeNode node1 in treeNode.Nodes)
+            foreach (TreeNode childNode in treeNode.Nodes)
             {
-                this.CheckforFilename(node1, Searchstring);
+                this.CheckforFilename(childNode, Searchstring);
             }
         }
 
         private void CheckFilename(TreeView treeView, string Searchstring)
         {
             TreeNodeCollection nodes = treeView.Nodes;
-            foreach (TreeNode node1 in nodes)
+            foreach (TreeNode node in nodes)
             {
-                this.CheckforFilename(node1, Searchstring);
+                this.CheckforFilename(node, Searchstring);
             }
         }
 
@@ -1613,18 +1613,18 @@ namespace xExplorer
             {
                 treeNode.Checked = false;
             }
-            foreach (TreeNode node1 in treeNode.Nodes)
+            foreach (TreeNode childNode in treeNode.Nodes)
             {
-                this.CheckforFileExt(node1, Extension);
+                this.CheckforFileExt(childNode, Extension);
             }
         }
 
         private void CheckExtension(TreeView treeView, string Extension)
         {
             TreeNodeCollection nodes = treeView.Nodes;
-            foreach (TreeNode node1 in nodes)
+            foreach (TreeNode node in nodes)
             {
-                this.CheckforFileExt(node1, Extension);
+                this.CheckforFileExt(node, Extension);
             }
         }
 
