@@ -710,7 +710,7 @@ namespace xExplorer
             Array.Sort<string>(masks);
             bool recurse = false;
 
-            foreach (ListViewItem item1 in this.listView1.Items)
+            foreach (ListViewItem item in this.listView1.Items)
             {
                 if (this.StopSearch)
                 {
@@ -719,12 +719,12 @@ namespace xExplorer
                 Application.DoEvents();
                 this.Progressbar1.Value = this.Shredder.ProzentSatz(this.listView1.Items.Count, rowNo);
                 rowNo = rowNo + 1L;
-                this.lblStatus1.Text = item1.Text;
-                item1.EnsureVisible();
-                if (item1.Checked)
+                this.lblStatus1.Text = item.Text;
+                item.EnsureVisible();
+                if (item.Checked)
                 {
-                    item1.ForeColor = System.Drawing.Color.Blue;
-                    item1.EnsureVisible();
+                    item.ForeColor = System.Drawing.Color.Blue;
+                    item.EnsureVisible();
                     foreach (string mask in masks)
                     {
                         Application.DoEvents();
@@ -732,11 +732,11 @@ namespace xExplorer
                         {
                             break;
                         }
-                        if (item1.Checked)
+                        if (item.Checked)
                         {
-                            this.RootTreeKey = item1.Text;
-                            DirectoryInfo dir = new DirectoryInfo(item1.Text);
-                            if (item1.Index == 0)
+                            this.RootTreeKey = item.Text;
+                            DirectoryInfo dir = new DirectoryInfo(item.Text);
+                            if (item.Index == 0)
                             {
                                 recurse = false;
                             }
@@ -828,20 +828,20 @@ namespace xExplorer
         private void updateList()
         {
             long rowNo = 0L;
-            foreach (ListViewItem item1 in this.listView2.Items)
+            foreach (ListViewItem item in this.listView2.Items)
             {
                 this.Progressbar1.Value = this.Shredder.ProzentSatz(this.listView2.Items.Count, rowNo);
                 rowNo = rowNo + 1L;
                 try
                 {
-                    if (!File.Exists(item1.SubItems[5].Text + item1.Text))
+                    if (!File.Exists(item.SubItems[5].Text + item.Text))
                     {
-                        item1.Font = new Font(this.Font, FontStyle.Bold | FontStyle.Strikeout);
-                        item1.ForeColor = System.Drawing.Color.Red;
-                        item1.SubItems[1].Text = this.lang.Load_Language(this.DefaultLang, 0x393);
-                        item1.SubItems[2].Text = this.Shredder.Switch_to_fileSize(0L);
-                        item1.SubItems[3].Text = "....";
-                        item1.SubItems[4].Text = DateTime.Now.ToString();
+                        item.Font = new Font(this.Font, FontStyle.Bold | FontStyle.Strikeout);
+                        item.ForeColor = System.Drawing.Color.Red;
+                        item.SubItems[1].Text = this.lang.Load_Language(this.DefaultLang, 0x393);
+                        item.SubItems[2].Text = this.Shredder.Switch_to_fileSize(0L);
+                        item.SubItems[3].Text = "....";
+                        item.SubItems[4].Text = DateTime.Now.ToString();
                     }
                 }
                 catch (Exception)
@@ -917,11 +917,11 @@ namespace xExplorer
                     bool hasChecked = false;
                     base.UseWaitCursor = true;
                     this.listView2.BeginUpdate();
-                    foreach (ListViewItem item1 in this.listView2.Items) {
+                    foreach (ListViewItem item in this.listView2.Items) {
                         this.Progressbar1.Value = this.Shredder.ProzentSatz(this.listView2.Items.Count, rowNo);
                         rowNo = rowNo + 1L;
-                        if (item1.Checked) {
-                            files[count] = item1.SubItems[5].Text + item1.Text;
+                        if (item.Checked) {
+                            files[count] = item.SubItems[5].Text + item.Text;
                             count = count + 1L;
                             hasChecked = true;
                         }
@@ -972,32 +972,32 @@ namespace xExplorer
 
         private void allesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item1 in this.listView1.Items)
+            foreach (ListViewItem item in this.listView1.Items)
             {
-                item1.Checked = true;
+                item.Checked = true;
             }
         }
 
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item1 in this.listView1.Items)
+            foreach (ListViewItem item in this.listView1.Items)
             {
-                if (item1.Checked)
+                if (item.Checked)
                 {
-                    item1.Checked = false;
+                    item.Checked = false;
                 }
                 else
                 {
-                    item1.Checked = true;
+                    item.Checked = true;
                 }
             }
         }
 
         private void nichtsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item1 in this.listView1.Items)
+            foreach (ListViewItem item in this.listView1.Items)
             {
-                item1.Checked = false;
+                item.Checked = false;
             }
         }
 
@@ -1227,9 +1227,9 @@ namespace xExplorer
         {
             string[] files = new string[this.listView2.SelectedItems.Count];
             long count = 0L;
-            foreach (ListViewItem item1 in this.listView2.SelectedItems)
+            foreach (ListViewItem item in this.listView2.SelectedItems)
             {
-                files[count] = item1.SubItems[5].Text + item1.Text;
+                files[count] = item.SubItems[5].Text + item.Text;
                 count = count + 1L;
             }
             DialogResult ret = this.Browse1.ShowDialog(this);
@@ -1244,9 +1244,9 @@ namespace xExplorer
         {
             string[] files = new string[this.listView2.SelectedItems.Count];
             long count = 0L;
-            foreach (ListViewItem item1 in this.listView2.SelectedItems)
+            foreach (ListViewItem item in this.listView2.SelectedItems)
             {
-                files[count] = item1.SubItems[5].Text + item1.Text;
+                files[count] = item.SubItems[5].Text + item.Text;
                 count = count + 1L;
             }
             DialogResult ret = this.Browse1.ShowDialog(this);
@@ -1279,9 +1279,9 @@ namespace xExplorer
         {
             string[] files = new string[this.listView2.SelectedItems.Count];
             long count = 0L;
-            foreach (ListViewItem item1 in this.listView2.SelectedItems)
+            foreach (ListViewItem item in this.listView2.SelectedItems)
             {
-                files[count] = item1.SubItems[5].Text + item1.Text;
+                files[count] = item.SubItems[5].Text + item.Text;
                 count = count + 1L;
             }
             ShellOperations operations1 = new ShellOperations();
@@ -1308,46 +1308,46 @@ namespace xExplorer
 
         private void Alles_1_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item1 in this.listView2.Items)
+            foreach (ListViewItem item in this.listView2.Items)
             {
-                item1.Checked = true;
+                item.Checked = true;
             }
         }
 
         private void Alles_2_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item1 in this.listView2.Items)
+            foreach (ListViewItem item in this.listView2.Items)
             {
-                if (item1.Checked)
+                if (item.Checked)
                 {
-                    item1.Checked = false;
+                    item.Checked = false;
                 }
                 else
                 {
-                    item1.Checked = true;
+                    item.Checked = true;
                 }
             }
         }
 
         private void Alles_3_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item1 in this.listView2.Items)
+            foreach (ListViewItem item in this.listView2.Items)
             {
-                item1.Checked = false;
+                item.Checked = false;
             }
         }
 
         private void SerachbyFileExt(string Fext, ListView Lv)
         {
-            foreach (ListViewItem item1 in Lv.Items)
+            foreach (ListViewItem item in Lv.Items)
             {
                 try
                 {
-                    string extension = Path.GetExtension(item1.Text.ToLower());
+                    string extension = Path.GetExtension(item.Text.ToLower());
                     if (extension.ToLower() == Fext.ToLower())
                     {
-                        item1.Checked = true;
-                        item1.EnsureVisible();
+                        item.Checked = true;
+                        item.EnsureVisible();
                     }
                 }
                 catch (Exception)
@@ -1358,15 +1358,15 @@ namespace xExplorer
 
         private void SerachFilename(string source, ListView Lv)
         {
-            foreach (ListViewItem item1 in Lv.Items)
+            foreach (ListViewItem item in Lv.Items)
             {
                 try
                 {
-                    string start = item1.Text.Remove(source.Length);
+                    string start = item.Text.Remove(source.Length);
                     if (start.ToLower() == source.ToLower())
                     {
-                        item1.Checked = true;
-                        item1.EnsureVisible();
+                        item.Checked = true;
+                        item.EnsureVisible();
                     }
                 }
                 catch (Exception)
