@@ -859,10 +859,10 @@ namespace xExplorer
         {
             if (File.Exists(treeNode.ToolTipText) & treeNode.Checked)
             {
-                StreamWriter writer1 = File.AppendText(FileHolder);
-                writer1.WriteLine(treeNode.ToolTipText);
-                writer1.Flush();
-                writer1.Close();
+                StreamWriter writer = File.AppendText(FileHolder);
+                writer.WriteLine(treeNode.ToolTipText);
+                writer.Flush();
+                writer.Close();
             }
             foreach (TreeNode childNode in treeNode.Nodes) {
                 MakeTreeList(childNode, FileHolder);
@@ -896,7 +896,7 @@ namespace xExplorer
                 }
                 this.Progressbar1.Value = 0;
                 base.UseWaitCursor = false;
-            } catch (Exception exception1) {
+            } catch (Exception ex) {
                 base.UseWaitCursor = false;
                 this.Progressbar1.Value = 0;
                 if (!File.Exists(this.WorkDir + "xShredder.search")) {
@@ -904,7 +904,7 @@ namespace xExplorer
                     MessageBox.Show(this.lang.Load_Language(this.DefaultLang, 0x392), "xShredder", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                MessageBox.Show(exception1.Message, this.lang.Load_Language(this.DefaultLang, 0x14f), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message, this.lang.Load_Language(this.DefaultLang, 0x14f), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -939,11 +939,11 @@ namespace xExplorer
                     this.listView2.EndUpdate();
                     this.Progressbar1.Value = 0;
                     base.UseWaitCursor = false;
-                } catch (Exception exception1) {
+                } catch (Exception ex) {
                     base.UseWaitCursor = false;
                     this.Progressbar1.Value = 0;
                     this.listView2.EndUpdate();
-                    MessageBox.Show(exception1.Message, this.lang.Load_Language(this.DefaultLang, 0x14f), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(ex.Message, this.lang.Load_Language(this.DefaultLang, 0x14f), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             } else {
                 this.ShreddTreeView();
@@ -1032,9 +1032,9 @@ namespace xExplorer
             {
                 try
                 {
-                    Process process1 = new Process();
-                    process1.StartInfo.FileName = this.listView1.SelectedItems[0].Text;
-                    process1.Start();
+                    Process process = new Process();
+                    process.StartInfo.FileName = this.listView1.SelectedItems[0].Text;
+                    process.Start();
                 }
                 catch (Exception)
                 {
@@ -1162,14 +1162,14 @@ namespace xExplorer
                 {
                     try
                     {
-                        Process process1 = new Process();
-                        process1.StartInfo.FileName = this.listView2.SelectedItems[0].SubItems[5].Text + this.listView2.SelectedItems[0].Text;
-                        process1.StartInfo.ErrorDialog = true;
-                        process1.Start();
+                        Process process = new Process();
+                        process.StartInfo.FileName = this.listView2.SelectedItems[0].SubItems[5].Text + this.listView2.SelectedItems[0].Text;
+                        process.StartInfo.ErrorDialog = true;
+                        process.Start();
                     }
-                    catch (Exception exception1)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show(exception1.Message, this.lang.Load_Language(this.DefaultLang, 0x14f), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(ex.Message, this.lang.Load_Language(this.DefaultLang, 0x14f), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
                 else
@@ -1178,14 +1178,14 @@ namespace xExplorer
                     {
                         try
                         {
-                            Process process2 = new Process();
-                            process2.StartInfo.FileName = this.listView2.SelectedItems[0].SubItems[5].Text;
-                            process2.StartInfo.ErrorDialog = true;
-                            process2.Start();
+                            Process process = new Process();
+                            process.StartInfo.FileName = this.listView2.SelectedItems[0].SubItems[5].Text;
+                            process.StartInfo.ErrorDialog = true;
+                            process.Start();
                         }
-                        catch (Exception exception2)
+                        catch (Exception ex)
                         {
-                            MessageBox.Show(exception2.Message, this.lang.Load_Language(this.DefaultLang, 0x14f), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(ex.Message, this.lang.Load_Language(this.DefaultLang, 0x14f), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                     }
                 }
@@ -1235,8 +1235,8 @@ namespace xExplorer
             DialogResult ret = this.Browse1.ShowDialog(this);
             if (ret == DialogResult.OK)
             {
-                ShellOperations operations1 = new ShellOperations();
-                operations1.CopyAndMoveTo(files, this.Browse1.SelectedPath, ShellOperations.FO_COPY, this.Handle);
+                ShellOperations operations = new ShellOperations();
+                operations.CopyAndMoveTo(files, this.Browse1.SelectedPath, ShellOperations.FO_COPY, this.Handle);
             }
         }
 
@@ -1252,8 +1252,8 @@ namespace xExplorer
             DialogResult ret = this.Browse1.ShowDialog(this);
             if (ret == DialogResult.OK)
             {
-                ShellOperations operations1 = new ShellOperations();
-                operations1.CopyAndMoveTo(files, this.Browse1.SelectedPath, ShellOperations.FO_MOVE, this.Handle);
+                ShellOperations operations = new ShellOperations();
+                operations.CopyAndMoveTo(files, this.Browse1.SelectedPath, ShellOperations.FO_MOVE, this.Handle);
                 foreach (ListViewItem item2 in this.listView2.Items)
                 {
                     try
@@ -1284,8 +1284,8 @@ namespace xExplorer
                 files[count] = item.SubItems[5].Text + item.Text;
                 count = count + 1L;
             }
-            ShellOperations operations1 = new ShellOperations();
-            operations1.ToRecycler(files, 0x43, this.Handle);
+            ShellOperations operations = new ShellOperations();
+            operations.ToRecycler(files, 0x43, this.Handle);
             foreach (ListViewItem item2 in this.listView2.Items)
             {
                 try
@@ -1520,10 +1520,10 @@ namespace xExplorer
             try
             {
                 string toolTipText = this.treeView1.SelectedNode.ToolTipText;
-                Process process1 = new Process();
-                process1.StartInfo.FileName = toolTipText;
-                process1.StartInfo.ErrorDialog = true;
-                process1.Start();
+                Process process = new Process();
+                process.StartInfo.FileName = toolTipText;
+                process.StartInfo.ErrorDialog = true;
+                process.Start();
             }
             catch (Exception)
             {
@@ -1701,10 +1701,10 @@ namespace xExplorer
                 string toolTipText = this.treeView1.SelectedNode.ToolTipText;
                 if (File.Exists(toolTipText))
                 {
-                    Process process1 = new Process();
-                    process1.StartInfo.FileName = toolTipText;
-                    process1.StartInfo.ErrorDialog = true;
-                    process1.Start();
+                    Process process = new Process();
+                    process.StartInfo.FileName = toolTipText;
+                    process.StartInfo.ErrorDialog = true;
+                    process.Start();
                 }
             }
             catch (Exception)
@@ -1752,10 +1752,10 @@ namespace xExplorer
                     string toolTipText = this.treeView1.SelectedNode.ToolTipText;
                     if (File.Exists(toolTipText))
                     {
-                        Process process1 = new Process();
-                        process1.StartInfo.FileName = toolTipText;
-                        process1.StartInfo.ErrorDialog = true;
-                        process1.Start();
+                        Process process = new Process();
+                        process.StartInfo.FileName = toolTipText;
+                        process.StartInfo.ErrorDialog = true;
+                        process.Start();
                     }
                     if (Directory.Exists(toolTipText))
                     {
