@@ -284,8 +284,7 @@ namespace xExplorer
             {
                 DriveInfo info = new DriveInfo(drive);
                 ToolStripButton button = new ToolStripButton();
-                System.Drawing.Color dbgColor = this.BackColor;
-                button.BackColor = dbgColor;
+                button.BackColor = this.BackColor;
                 if (drive.ToLower() == thatRootDrive)
                 {
                     button.ForeColor = System.Drawing.Color.Blue;
@@ -1963,8 +1962,6 @@ namespace xExplorer
         private void InitializeComponent()
         {
             this.components = new Container();
-            System.Windows.Forms.Cursor dbCursor;
-            dbCursor = Cursors.Hand;
 
             this.statusStrip1 = new StatusStrip();
             this.Progressbar1 = new ToolStripProgressBar();
@@ -2128,7 +2125,7 @@ namespace xExplorer
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(0x2c9, 0x22);
             this.panel1.TabIndex = 1;
-            this.button3.Cursor = dbCursor;
+            this.button3.Cursor = Cursors.Hand;
             this.button3.FlatAppearance.BorderColor = System.Drawing.Color.Black;
             this.button3.FlatAppearance.BorderSize = 2;
             this.button3.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Teal;
@@ -2144,7 +2141,7 @@ namespace xExplorer
             this.button3.UseVisualStyleBackColor = true;
             this.button3.Click += new EventHandler(this.button3_Click);
             this.button2.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.button2.Cursor = dbCursor;
+            this.button2.Cursor = Cursors.Hand;
             this.button2.Location = new System.Drawing.Point(0x2ab, 5);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(0x17, 0x17);
@@ -2249,7 +2246,7 @@ namespace xExplorer
             this.panel2.Size = new System.Drawing.Size(0xce, 140);
             this.panel2.TabIndex = 13;
             this.button7.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.button7.Cursor = dbCursor;
+            this.button7.Cursor = Cursors.Hand;
             this.button7.FlatAppearance.BorderColor = System.Drawing.Color.Black;
             this.button7.FlatAppearance.BorderSize = 2;
             this.button7.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Teal;
@@ -2272,7 +2269,7 @@ namespace xExplorer
             this.textBox2.TabIndex = 8;
             this.textBox2.KeyDown += new KeyEventHandler(this.textBox2_KeyDown);
             this.button6.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.button6.Cursor = dbCursor;
+            this.button6.Cursor = Cursors.Hand;
             this.button6.FlatAppearance.BorderColor = System.Drawing.Color.Black;
             this.button6.FlatAppearance.BorderSize = 2;
             this.button6.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Teal;
@@ -2288,7 +2285,7 @@ namespace xExplorer
             this.button6.UseVisualStyleBackColor = true;
             this.button6.Click += new EventHandler(this.button6_Click);
             this.button5.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.button5.Cursor = dbCursor;
+            this.button5.Cursor = Cursors.Hand;
             this.button5.FlatAppearance.BorderColor = System.Drawing.Color.Black;
             this.button5.FlatAppearance.BorderSize = 2;
             this.button5.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Teal;
@@ -2304,7 +2301,7 @@ namespace xExplorer
             this.button5.UseVisualStyleBackColor = true;
             this.button5.Click += new EventHandler(this.button5_Click);
             this.button4.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.button4.Cursor = dbCursor;
+            this.button4.Cursor = Cursors.Hand;
             this.button4.FlatAppearance.BorderColor = System.Drawing.Color.Black;
             this.button4.FlatAppearance.BorderSize = 2;
             this.button4.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Teal;
