@@ -57,7 +57,7 @@ namespace xExplorer
         private CheckBox checkBox1;
         private ImageList imgFolders1;
         private ToolStripButton toolStripButton4;
-        private ShellExtension.SystemImagelist.SysImageList imgLarge = new SysImageList(SysImageListSize.smallIcons);
+        private ShellExtension.SystemImagelist.SysImageList imgSmall = new SysImageList(SysImageListSize.smallIcons);
         private ShellExtension.SystemImagelist.SysImageList imgLarge1 = new SysImageList(SysImageListSize.largeIcons);
         private StatusStrip statusStrip2;
         private ToolStripStatusLabel lblBytes1;
@@ -293,8 +293,8 @@ namespace xExplorer
                 button.Click += new EventHandler(this.Drive_Click);
                 button.ToolTipText = drive;
                 button.TextImageRelation = TextImageRelation.ImageAboveText;
-                iconIndex = this.imgLarge.IconIndex(drive, true);
-                this.imgLstDrive.Images.Add(this.imgLarge.Icon(iconIndex));
+                iconIndex = this.imgSmall.IconIndex(drive, true);
+                this.imgLstDrive.Images.Add(this.imgSmall.Icon(iconIndex));
                 button.Image = this.imgLstDrive.Images[this.imgLstDrive.Images.Count - 1];
 
                 this.toolStrip1.Items.Add(button);
@@ -324,11 +324,11 @@ namespace xExplorer
             {
                 this.listView1.BeginUpdate();
                 this.listView1.Items.Clear();
-                string iconKey = this.imgLarge.IconIndex(sDir, true).ToString();
-                iconKey = this.imgLarge.IconIndex(sDir, true).ToString();
+                string iconKey = this.imgSmall.IconIndex(sDir, true).ToString();
+                iconKey = this.imgSmall.IconIndex(sDir, true).ToString();
                 if (this.imgFolders1.Images.IndexOfKey(iconKey) == -1)
                 {
-                    this.imgFolders1.Images.Add(iconKey, this.imgLarge.Icon(this.imgLarge.IconIndex(sDir, true)));
+                    this.imgFolders1.Images.Add(iconKey, this.imgSmall.Icon(this.imgSmall.IconIndex(sDir, true)));
                 }
                 this.listView1.Items.Add(iconKey, sDir, iconKey);
                 this.listView1.Items[this.listView1.Items.Count - 1].Checked = true;
@@ -338,10 +338,10 @@ namespace xExplorer
                     try
                     {
                         new DirectoryInfo(subDir);
-                        iconKey = this.imgLarge.IconIndex(subDir, true).ToString();
+                        iconKey = this.imgSmall.IconIndex(subDir, true).ToString();
                         if (this.imgFolders1.Images.IndexOfKey(iconKey) == -1)
                         {
-                            this.imgFolders1.Images.Add(iconKey, this.imgLarge.Icon(this.imgLarge.IconIndex(subDir, true)));
+                            this.imgFolders1.Images.Add(iconKey, this.imgSmall.Icon(this.imgSmall.IconIndex(subDir, true)));
                         }
                         this.listView1.Items.Add(iconKey, subDir, iconKey);
                         this.listView1.Items[this.listView1.Items.Count - 1].Checked = true;
@@ -472,12 +472,12 @@ namespace xExplorer
             TreeNode sizedFileNode;
 
             int iconIndex;
-            iconIndex = this.imgLarge.IconIndex(root.FullName, true);
+            iconIndex = this.imgSmall.IconIndex(root.FullName, true);
             folderIconKey = iconIndex.ToString();
 
             if (this.imgFolders3.Images.IndexOfKey(folderIconKey) == -1)
             {
-                this.imgFolders3.Images.Add(folderIconKey, this.imgLarge.Icon(this.imgLarge.IconIndex(root.FullName, true)));
+                this.imgFolders3.Images.Add(folderIconKey, this.imgSmall.Icon(this.imgSmall.IconIndex(root.FullName, true)));
             }
             if (this.imgFolders2.Images.IndexOfKey(folderIconKey) == -1)
             {
@@ -511,11 +511,11 @@ namespace xExplorer
                         }
                         if (!skip)
                         {
-                            iconIndex = this.imgLarge.IconIndex(file.FullName, true);
+                            iconIndex = this.imgSmall.IconIndex(file.FullName, true);
                             fileIconKey = iconIndex.ToString();
                             if (this.imgFolders3.Images.IndexOfKey(fileIconKey) == -1)
                             {
-                                this.imgFolders3.Images.Add(fileIconKey, this.imgLarge.Icon(this.imgLarge.IconIndex(file.FullName, true)));
+                                this.imgFolders3.Images.Add(fileIconKey, this.imgSmall.Icon(this.imgSmall.IconIndex(file.FullName, true)));
                             }
                             if (this.imgFolders2.Images.IndexOfKey(fileIconKey) == -1)
                             {
