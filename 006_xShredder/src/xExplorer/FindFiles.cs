@@ -1253,18 +1253,18 @@ namespace xExplorer
             {
                 ShellOperations operations = new ShellOperations();
                 operations.CopyAndMoveTo(files, this.Browse1.SelectedPath, ShellOperations.FO_MOVE, this.Handle);
-                foreach (ListViewItem item2 in this.listView2.Items)
+                foreach (ListViewItem item in this.listView2.Items)
                 {
                     try
                     {
-                        if (!File.Exists(item2.SubItems[5].Text + item2.Text))
+                        if (!File.Exists(item.SubItems[5].Text + item.Text))
                         {
-                            item2.Font = new Font(this.Font, FontStyle.Bold | FontStyle.Strikeout);
-                            item2.ForeColor = System.Drawing.Color.Red;
-                            item2.SubItems[1].Text = this.lang.Load_Language(this.DefaultLang, 0x393);
-                            item2.SubItems[2].Text = this.Shredder.Switch_to_fileSize(0L);
-                            item2.SubItems[3].Text = "....";
-                            item2.SubItems[4].Text = DateTime.Now.ToString();
+                            item.Font = new Font(this.Font, FontStyle.Bold | FontStyle.Strikeout);
+                            item.ForeColor = System.Drawing.Color.Red;
+                            item.SubItems[1].Text = this.lang.Load_Language(this.DefaultLang, 0x393);
+                            item.SubItems[2].Text = this.Shredder.Switch_to_fileSize(0L);
+                            item.SubItems[3].Text = "....";
+                            item.SubItems[4].Text = DateTime.Now.ToString();
                         }
                     }
                     catch (Exception)
@@ -1285,18 +1285,18 @@ namespace xExplorer
             }
             ShellOperations operations = new ShellOperations();
             operations.ToRecycler(files, 0x43, this.Handle);
-            foreach (ListViewItem item2 in this.listView2.Items)
+            foreach (ListViewItem item in this.listView2.Items)
             {
                 try
                 {
-                    if (!File.Exists(item2.SubItems[5].Text + item2.Text))
+                    if (!File.Exists(item.SubItems[5].Text + item.Text))
                     {
-                        item2.Font = new Font(this.Font, FontStyle.Bold | FontStyle.Strikeout);
-                        item2.ForeColor = System.Drawing.Color.Red;
-                        item2.SubItems[1].Text = this.lang.Load_Language(this.DefaultLang, 0x393);
-                        item2.SubItems[2].Text = this.Shredder.Switch_to_fileSize(0L);
-                        item2.SubItems[3].Text = "....";
-                        item2.SubItems[4].Text = DateTime.Now.ToString();
+                        item.Font = new Font(this.Font, FontStyle.Bold | FontStyle.Strikeout);
+                        item.ForeColor = System.Drawing.Color.Red;
+                        item.SubItems[1].Text = this.lang.Load_Language(this.DefaultLang, 0x393);
+                        item.SubItems[2].Text = this.Shredder.Switch_to_fileSize(0L);
+                        item.SubItems[3].Text = "....";
+                        item.SubItems[4].Text = DateTime.Now.ToString();
                     }
                 }
                 catch (Exception)
