@@ -109,16 +109,16 @@ namespace Wipdisk
                 if (di.IsReady)
                 {
                    
-                    bool hand = false;
-                    if (di.DriveFormat.ToLower() == "ntfs") hand = true;
-                    if (di.DriveFormat.ToLower() == "exfat") hand = true;
+                    bool canWipe = false;
+                    if (di.DriveFormat.ToLower() == "ntfs") canWipe = true;
+                    if (di.DriveFormat.ToLower() == "exfat") canWipe = true;
 
-                    if (di.DriveType == DriveType.Network) hand = false;
+                    if (di.DriveType == DriveType.Network) canWipe = false;
 
-                    if (di.DriveType == DriveType.CDRom) hand = false;
-                    if (di.DriveType == DriveType.Ram) hand = false;
-                    if (di.DriveType == DriveType.Unknown) hand = false;
-                    if (hand == true)
+                    if (di.DriveType == DriveType.CDRom) canWipe = false;
+                    if (di.DriveType == DriveType.Ram) canWipe = false;
+                    if (di.DriveType == DriveType.Unknown) canWipe = false;
+                    if (canWipe == true)
                     {
                         System.IO.FileInfo fi = new System.IO.FileInfo(di.Name + "xShredder.$$$");
                         if (fi.Exists == true)
